@@ -1,0 +1,47 @@
+namespace DXPAppServerRegistry
+{
+    #region using
+
+    using Melnotro.Sdk.DxpAppServer.VaultServiceProxy;
+    using DXPAppServerRegistry.Models;
+
+    #endregion using
+
+    internal static class ACLHelper
+    {
+        /// <summary>
+        /// Every entry produced here is an allow entry: Allowed is always set to true, whatever the
+        /// stored entry held.
+        /// </summary>
+        public static TACLEntry ToVaultACL(ASR_ACLEntryXML ASREntry)
+        {
+            TACLEntry vaultEntry = new TACLEntry
+            {
+                ObjectID = ASREntry.ObjectID,
+                UserScopeMode = ASREntry.UserScopeMode,
+                UserScope = ASREntry.UserScope,
+                AllowPermissions = ASREntry.AllowPermissions,
+                Allowed = true
+            };
+
+            return vaultEntry;
+        }
+        /// <summary>
+        /// Allowed is not carried back, so the XML form keeps only allow entries. Other fields map
+        /// one to one.
+        /// </summary>
+        public static ASR_ACLEntryXML ToXMLACL(TACLEntry vaultEntry)
+        {
+            ASR_ACLEntryXML ASREntry = new ASR_ACLEntryXML
+            {
+                ObjectID = vaultEntry.ObjectID,
+                UserScopeMode = vaultEntry.UserScopeMode,
+                UserScope = vaultEntry.UserScope,
+                AllowPermissions = vaultEntry.AllowPermissions,
+            };
+
+            return ASREntry;
+
+        }
+    }
+}
