@@ -624,9 +624,10 @@ namespace Melnotro.Installation
                 pathToSearch = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bin\\" + sevenZipDllFileName);
             }
 
-            // initialize 7z lib domain
+            // initialize 7z lib domain; Mono's AppSettings collection is read-only, and the 7-Zip
+            // stand-in used there does not read this setting
 
-            ConfigurationManager.AppSettings["7zLocation"] = pathToSearch;
+            try { ConfigurationManager.AppSettings["7zLocation"] = pathToSearch; } catch (NotSupportedException) { }
         }
 
         #endregion

@@ -13,12 +13,12 @@ namespace DXPAppServerRegistry
         /// Every entry produced here is an allow entry: Allowed is always set to true, whatever the
         /// stored entry held.
         /// </summary>
-        public static TACLEntry ToVaultACL(ASR_ACLEntryXML ASREntry)
+        public static TACLEntry ToVaultACL(this ASR_ACLEntryXML ASREntry)
         {
             TACLEntry vaultEntry = new TACLEntry
             {
                 ObjectID = ASREntry.ObjectID,
-                UserScopeMode = ASREntry.UserScopeMode,
+                UserScopeMode = (TACLUserScopeMode)ASREntry.UserScopeMode,
                 UserScope = ASREntry.UserScope,
                 AllowPermissions = ASREntry.AllowPermissions,
                 Allowed = true
@@ -30,12 +30,12 @@ namespace DXPAppServerRegistry
         /// Allowed is not carried back, so the XML form keeps only allow entries. Other fields map
         /// one to one.
         /// </summary>
-        public static ASR_ACLEntryXML ToXMLACL(TACLEntry vaultEntry)
+        public static ASR_ACLEntryXML ToXMLACL(this TACLEntry vaultEntry)
         {
             ASR_ACLEntryXML ASREntry = new ASR_ACLEntryXML
             {
                 ObjectID = vaultEntry.ObjectID,
-                UserScopeMode = vaultEntry.UserScopeMode,
+                UserScopeMode = (ASR_ACLUserScopeMode)vaultEntry.UserScopeMode,
                 UserScope = vaultEntry.UserScope,
                 AllowPermissions = vaultEntry.AllowPermissions,
             };

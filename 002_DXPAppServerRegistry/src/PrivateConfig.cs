@@ -1,5 +1,6 @@
 using System;
 using IniParser;
+using Melnotro.NetConfiguration.Classes;
 
 namespace DXPAppServerRegistry
 {
@@ -22,6 +23,7 @@ namespace DXPAppServerRegistry
         private string webServiceUrl = "";
         private string indetityServiceUrl = "";
         private string vaultServiceUrl = "";
+        private string vaultInstallServiceUrl = "";
         private string edsServiceUrl = "";
         private string licenseAPIServiceUrl = "";
         private string adminUserName = "";
@@ -37,11 +39,11 @@ namespace DXPAppServerRegistry
             }
         }
 
-        public string DbType
+        public DatabaseType DbType
         {
             get
             {
-                return dbType;
+                return (DatabaseType)Enum.Parse(typeof(DatabaseType), dbType, true);
             }
         }
 
@@ -97,6 +99,14 @@ namespace DXPAppServerRegistry
             get
             {
                 return vaultServiceUrl;
+            }
+        }
+
+        public string VaultInstallServiceUrl
+        {
+            get
+            {
+                return vaultInstallServiceUrl;
             }
         }
 
@@ -156,6 +166,7 @@ namespace DXPAppServerRegistry
             webServiceUrl = data[generalSection]["WebsiteDomain"];
             indetityServiceUrl = data[servicesSection]["IdentityServiceURL"];
             vaultServiceUrl = data[servicesSection]["VaultServiceURL"];
+            vaultInstallServiceUrl = data[servicesSection]["VaultInstallServiceURL"];
             edsServiceUrl = data[servicesSection]["EDSServiceUrl"];
             licenseAPIServiceUrl = data[servicesSection]["LicenseAPIServiceURL"];
             adminUserName = data[generalSection]["AdminUserName"];

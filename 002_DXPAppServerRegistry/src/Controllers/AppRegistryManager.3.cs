@@ -54,6 +54,15 @@ namespace DXPAppServerRegistry.Controllers
             }
         }
 
+        /// <summary>
+        /// Each GUID goes through GetProductVersionByGUID's platform and licence filters; unknown
+        /// or filtered-out versions are left out.
+        /// </summary>
+        public List<ASR_ProductVersion> GetProductVersionsByGUIDs(string[] versionGuids, ASR_PlatformVersion platformVersion, string licenseCode)
+        {
+            return versionGuids.Select(guid => GetProductVersionByGUID(guid, platformVersion, licenseCode)).Where(version => version != null).ToList();
+        }
+
         public List<ASR_Product> GetProductsForOrganization(bool onlyLastVersion = true)
         {
             logger.Debug("GetProductsForOrganization");

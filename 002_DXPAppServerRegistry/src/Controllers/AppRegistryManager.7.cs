@@ -9,14 +9,10 @@ namespace DXPAppServerRegistry.Controllers
     using System.ServiceModel.Description;
     using DXPAppServerRegistry;
     using DXPAppServerRegistry.Models;
-    using DXPAppServerRegistry.Models.DXPAppServerRegistry;
     using System.Diagnostics;
-    using DXPAppServerRegistry.Attributes;
     using NLog;
     using System.Web;
-    using Melnotro.Sdk.DxpAppServer.App.Provider;
     using System.IO;
-    using INIFileParser;
     using Ionic.Zip;
     using Melnotro.Installation;
     using Melnotro.Sdk.DxpAppServer;

@@ -6,13 +6,11 @@ using System.IO;
 using System.Transactions;
 using System.ServiceModel;
 using System.Web.Mvc;
-using Melnotro.Sdk.DxpAppServer.IP_Service;
 using DXPAppServerRegistry.Models;
 using System.Xml.Xsl;
 using Melnotro.NetConfiguration;
 using Melnotro.NetConfiguration.Classes;
 using NLog;
-using Melnotro.Helpers;
 using Melnotro.Sdk.DxpAppServer.IDSServiceProxy;
 
 namespace DXPAppServerRegistry.Controllers
@@ -60,7 +58,7 @@ namespace DXPAppServerRegistry.Controllers
             // A default platform version lets the version filter run when the caller gives none.
             if (platformVersion == null) { platformVersion = new ASR_PlatformVersion(); } // For filter
 
-            GetUpdateVersions(platformVersion, DataEntities, new List<ASR_Product> {product}, product.ProductLineGuid);
+            GetVersions(platformVersion, DataEntities, new List<ASR_Product> {product}, product.ProductLineGuid);
 
 
 

@@ -1,5 +1,4 @@
 using System;
-using Melnotro.Sdk.DxpAppServer.AppsServerClient;
 using System.Web;
 using System.Security.Cryptography;
 using System.Linq;
@@ -13,9 +12,6 @@ using System.Data.Entity.Migrations;
 using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using Melnotro.Sdk.DxpAppServer.DataSourceManagerServiceProxy;
-using Melnotro.Sdk.DxpAppServer.SubscriptionServiceProxy;
-using DXPAppServerRegistry.Utilities;
 using System.Data.Common;
 using System.Data.EntityClient;
 using System.Configuration;

@@ -1,10 +1,6 @@
-using Melnotro.Installation.Classes;
 using Melnotro.NetConfiguration.Classes;
-using CER_Server.CERServerWS;
 using DXPAppServerRegistry.Controllers;
 using DXPAppServerRegistry.Models;
-using DXPEnterpriseServer;
-using DXPEnterpriseServer.Auth.Exceptions;
 using Ionic.Zip;
 using System;
 using System.ComponentModel.DataAnnotations;
