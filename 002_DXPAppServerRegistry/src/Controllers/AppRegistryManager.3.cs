@@ -212,7 +212,7 @@ namespace DXPAppServerRegistry.Controllers
             // memory after the query.
             if (!string.IsNullOrEmpty(categoryGuid))
             {
-                returnedProducts.RemoveAll(product => !product.CategoryGuids.Contains(categoryGuid));
+                returnedProducts.RemoveAll(product => !product.CategoryGuid.Contains(categoryGuid));
             }
             LogPerformanceData(ref time, "GetProducts", false);
             RemoveSubscriptionRequiredProducts(returnedProducts, licenseCode);

@@ -1,0 +1,1 @@
+<%@ Application Inherits="DXPAppServerRegistry.WebApiApplication" Language="C#" %>
