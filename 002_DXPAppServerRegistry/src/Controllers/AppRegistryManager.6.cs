@@ -55,9 +55,8 @@ namespace DXPAppServerRegistry.Controllers
             NotOwnedProductGuids = new List<string>();
             foreach (ASR_Product asrProduct in Products)
             {
-                // Ownership comes from IsUserAdmin, so every product in the list gets the same
-                // flag.
-                asrProduct.OwnProduct = IsUserAdmin();
+                // A product is owned when the caller's account published it.
+                asrProduct.OwnProduct = asrProduct.PublisherGuid.ToUpper() == text;
                 if (asrProduct.OwnProduct)
                 {
                     OwnedProductGuids.Add(asrProduct.Guid);
