@@ -72,6 +72,20 @@ namespace Backend.Tests
             return Call("Login", "Username", user, "Password", password).Value;
         }
 
+        /// <summary>POSTs one file as multipart/form-data; returns the response text.</summary>
+        public static string PostFile(string pathAndQuery, string fileName, byte[] content)
+        {
+            string boundary = Guid.NewGuid().ToString("N");
+            var body = new MemoryStream();
+            byte[] head = Encoding.UTF8.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" + fileName +
+                                                 "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+            byte[] tail = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
+            body.Write(head, 0, head.Length);
+            body.Write(content, 0, content.Length);
+            body.Write(tail, 0, tail.Length);
+            return Post(pathAndQuery, body.ToArray(), "multipart/form-data; boundary=" + boundary);
+        }
+
         /// <summary>POSTs a body to a FileTransfer action; returns the response text.</summary>
         public static string Post(string pathAndQuery, byte[] body, string contentType = "application/octet-stream")
         {
