@@ -22,6 +22,7 @@ namespace Backend.Tests
         public const string ProductLine = "0F6D5B8E-6A43-4C1E-9E51-3C1A2B7D9F00";
         public const string PlannedState = "DD338DE1-675F-4AA9-8E2D-8FA39426DF93";
         public const string PublicState = "B4D29A9A-68F9-4531-9899-33186E4F21B3";
+        public const string UpdatesCategory = "F49AE1B2-2405-11E3-A4F8-12313D23EDD3";
     }
 
     /// <summary>Publishing and reading steps the job tests share; each works through the web service.</summary>
@@ -41,7 +42,7 @@ namespace Backend.Tests
         /// <summary>Publishes a new product with its first version; returns that version.</summary>
         public static XElement Publish(string session, string hrid, string version = "1.0.0.0", bool update = false, params string[] platform)
         {
-            var product = new[] { E("HRID", hrid), E("ProductLineGuid", Seed.ProductLine), E("CategoryGuid", Category(session)), E("LicensingMode", 0), E("OwnProduct", false) };
+            var product = new[] { E("HRID", hrid), E("ProductLineGuid", Seed.ProductLine), E("CategoryGuid", update ? Seed.UpdatesCategory : Category(session)), E("LicensingMode", 0), E("OwnProduct", false) };
             return Call("PublishNewProduct", "SessionID", session, "Product", product, "Version", Version(version, update, null, platform));
         }
 

@@ -113,3 +113,8 @@ CREATE VIEW VW_PRODUCTSACL AS
          A.USERSCOPE AS TRUSTEEGUID,
          A.ALLOWPERMISSIONS AS ACCESSRIGHTS
     FROM STANDIN.VAULT_ACL A;
+
+-- The category of update products (AppRegistryCategories.cMelnotroUpdates): sharing one of its
+-- products also shares the package revisions its update versions link to.
+INSERT INTO TBL_CATEGORIES (GUID, NAME, ACTIVE, CREATEDAT, LASTMODIFIEDAT)
+  VALUES ('F49AE1B2-2405-11E3-A4F8-12313D23EDD3', 'Melnotro Updates', 1, UTC_TIMESTAMP(), UTC_TIMESTAMP());
