@@ -440,7 +440,7 @@ namespace DXPAppServerRegistry.Controllers
         /// <summary>
         /// The base list is this application's own ACL table, not the vault. Rows with AccessRights
         /// 0 are skipped. New entries are added for every object GUID, unless an entry for the same
-        /// object and trustee already has permissions contained in the new ones.
+        /// object and trustee already holds all the new permissions.
         /// </summary>
         public void AddObjectsACL(List<string> ObjectGUIDs, string objectType, _TACLEntryList NewEntries, DXPAppServerRegistry.Models.Entities DataEntities, VaultClient adminVaultClient)
         {
@@ -455,10 +455,10 @@ namespace DXPAppServerRegistry.Controllers
             {
                 foreach (var ObjectGUID in ObjectGUIDs)
                 {
-                    // The test (e & new) == e is true when the existing permissions are a subset
-                    // of the new ones. For example, existing 1 and new 3 give a match, so nothing
-                    // is added. Existing 3 and new 1 give no match, so an entry is added.
-                    if (ACLEntriesToAdd.FirstOrDefault(e => (e.ObjectID == ObjectGUID) && (e.UserScopeMode == Entry.UserScopeMode) && (e.UserScope == Entry.UserScope) && ((e.AllowPermissions & Entry.AllowPermissions) == e.AllowPermissions)) == null)
+                    // The test (e & new) == new is true when the existing permissions cover the
+                    // new ones. For example, existing 3 and new 1 give a match, so nothing is
+                    // added. Existing 1 and new 3 give no match, so an entry is added.
+                    if (ACLEntriesToAdd.FirstOrDefault(e => (e.ObjectID == ObjectGUID) && (e.UserScopeMode == Entry.UserScopeMode) && (e.UserScope == Entry.UserScope) && ((e.AllowPermissions & Entry.AllowPermissions) == Entry.AllowPermissions)) == null)
                     {
                         ACLEntriesToAdd.Add(new TACLEntry
                         {
