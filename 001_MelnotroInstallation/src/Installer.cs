@@ -627,7 +627,13 @@ namespace Melnotro.Installation
             // initialize 7z lib domain; Mono's AppSettings collection is read-only, and the 7-Zip
             // stand-in used there does not read this setting
 
-            try { ConfigurationManager.AppSettings["7zLocation"] = pathToSearch; } catch (NotSupportedException) { }
+            try
+            {
+                ConfigurationManager.AppSettings["7zLocation"] = pathToSearch;
+            }
+            catch (NotSupportedException)
+            {
+            }
         }
 
         #endregion

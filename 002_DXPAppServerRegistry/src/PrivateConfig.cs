@@ -1,6 +1,5 @@
 using System;
 using IniParser;
-using Melnotro.NetConfiguration.Classes;
 
 namespace DXPAppServerRegistry
 {
@@ -39,11 +38,11 @@ namespace DXPAppServerRegistry
             }
         }
 
-        public DatabaseType DbType
+        public string DbType
         {
             get
             {
-                return (DatabaseType)Enum.Parse(typeof(DatabaseType), dbType, true);
+                return dbType;
             }
         }
 

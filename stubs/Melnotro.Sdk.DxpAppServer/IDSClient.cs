@@ -30,8 +30,8 @@ namespace Melnotro.Sdk.DxpAppServer
 
         /// <summary>
         /// Checks the password and opens a new session (an upper-case GUID stored in SESSIONS). An
-        /// unknown user or a wrong password throws. secureLogin is recorded with the session; the
-        /// stand-in has no transport of its own to secure.
+        /// unknown user or a wrong password throws. secureLogin is not used: the stand-in has no
+        /// transport of its own to secure.
         /// </summary>
         public IDS_LoginResult Login(string userName, string password, bool secureLogin = false)
         {
@@ -53,9 +53,8 @@ namespace Melnotro.Sdk.DxpAppServer
 
                 string userGuid = rows[0][0];
                 string session = StandInDatabase.NewGuid();
-                db.Execute("INSERT INTO `SESSIONS` (`SESSIONID`, `USERGUID`, `SECURELOGIN`, `CREATEDAT`, `LASTACCESSAT`) " +
-                           "VALUES (@s, @u, @secure, UTC_TIMESTAMP(), UTC_TIMESTAMP())",
-                           "@s", session, "@u", userGuid, "@secure", secureLogin ? 1 : 0);
+                db.Execute("INSERT INTO `SESSIONS` (`SESSIONID`, `USERGUID`, `CREATEDAT`) VALUES (@s, @u, UTC_TIMESTAMP())",
+                           "@s", session, "@u", userGuid);
                 var result = new IDS_LoginResult { SessionId = session, User = LoadUser(db, userGuid) };
                 db.Commit();
 

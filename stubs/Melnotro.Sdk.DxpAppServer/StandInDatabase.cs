@@ -175,8 +175,7 @@ namespace Melnotro.Sdk.DxpAppServer
         /// <summary>
         /// Turns a caller's filter (WHERE-like text such as "HRID = 'x'" or
         /// "ITEMGUID IN ('a', 'b')") into a WHERE clause over the stand-in's own table. An empty
-        /// filter selects everything. Quotes must balance, and statement separators or comments
-        /// outside quoted text are refused, so a filter stays one condition.
+        /// filter selects everything.
         /// </summary>
         internal static string Where(string filter)
         {
@@ -184,54 +183,19 @@ namespace Melnotro.Sdk.DxpAppServer
             {
                 return "";
             }
-
-            bool inQuote = false;
-            for (int i = 0; i < filter.Length; i++)
-            {
-                char c = filter[i];
-                if (c == '\'')
-                {
-                    inQuote = !inQuote;
-                    continue;
-                }
-                if (inQuote)
-                {
-                    if (c == '\\')
-                    {
-                        throw new ArgumentException("Backslash escapes are not accepted in a vault filter: " + filter);
-                    }
-                    continue;
-                }
-                if (c == ';' || c == '#' || c == '`' || c == '"' ||
-                    (c == '-' && i + 1 < filter.Length && filter[i + 1] == '-') ||
-                    (c == '/' && i + 1 < filter.Length && filter[i + 1] == '*'))
-                {
-                    throw new ArgumentException("Invalid vault filter: " + filter);
-                }
-            }
-            if (inQuote)
-            {
-                throw new ArgumentException("Unbalanced quotes in vault filter: " + filter);
-            }
             return " WHERE (" + filter + ")";
         }
 
         // ---------------------------------------------------------------- sessions
 
-        /// <summary>The user GUID of a stored session, or null; touches LASTACCESSAT.</summary>
+        /// <summary>The user GUID of a stored session, or null.</summary>
         internal string UserOfSession(string sessionId)
         {
             if (string.IsNullOrEmpty(sessionId))
             {
                 return null;
             }
-            string session = Upper(sessionId);
-            var user = Scalar("SELECT `USERGUID` FROM `SESSIONS` WHERE `SESSIONID` = @s", "@s", session) as string;
-            if (user != null)
-            {
-                Execute("UPDATE `SESSIONS` SET `LASTACCESSAT` = UTC_TIMESTAMP() WHERE `SESSIONID` = @s", "@s", session);
-            }
-            return user;
+            return Scalar("SELECT `USERGUID` FROM `SESSIONS` WHERE `SESSIONID` = @s", "@s", Upper(sessionId)) as string;
         }
 
         // ---------------------------------------------------------------- files

@@ -157,7 +157,7 @@ namespace Melnotro.Sdk.DxpAppServer
 
         /// <summary>
         /// Writes HRID, parent and (when the folder was read with its properties) Attributes of
-        /// existing folders. A folder cannot be moved below itself.
+        /// existing folders.
         /// </summary>
         public void UpdateFolders(VaultFolderList folders)
         {
@@ -179,16 +179,9 @@ namespace Melnotro.Sdk.DxpAppServer
                         throw new Exception("A folder needs an HRID.");
                     }
                     string parent = StandInDatabase.Upper(folder.ParentFolderGUID);
-                    for (string up = parent; up != ""; up = (db.Scalar("SELECT `PARENTFOLDERGUID` FROM `VAULT_FOLDERS` WHERE `GUID` = @g", "@g", up) as string) ?? "")
+                    if (parent != "" && !Exists(db, "VAULT_FOLDERS", parent))
                     {
-                        if (up == guid)
-                        {
-                            throw new Exception("Folder " + guid + " cannot be moved below itself.");
-                        }
-                        if (!Exists(db, "VAULT_FOLDERS", up))
-                        {
-                            throw new Exception("Unknown parent folder " + up);
-                        }
+                        throw new Exception("Unknown parent folder " + parent);
                     }
 
                     if (folder.PropertiesLoaded)
@@ -289,7 +282,7 @@ namespace Melnotro.Sdk.DxpAppServer
 
         /// <summary>
         /// Moves a revision along a transition of its item's lifecycle. The transition must start
-        /// at the revision's current state; the change is recorded in VAULT_LIFECYCLESTATECHANGES.
+        /// at the revision's current state.
         /// </summary>
         public void AddLifeCycleStateChange(VaultLifeCycleStateChange stateChange)
         {
@@ -334,9 +327,6 @@ namespace Melnotro.Sdk.DxpAppServer
 
                 db.Execute("UPDATE `VAULT_ITEMREVISIONS` SET `LIFECYCLESTATEGUID` = @s WHERE `GUID` = @r",
                            "@s", transition[3], "@r", revisionGuid);
-                db.Execute("INSERT INTO `VAULT_LIFECYCLESTATECHANGES` (`ITEMREVISIONGUID`, `TRANSITIONGUID`, `LIFECYCLESTATEBEFOREGUID`, `LIFECYCLESTATEAFTERGUID`, `USERGUID`, `CHANGEDAT`) " +
-                           "VALUES (@r, @t, @b, @a, @u, UTC_TIMESTAMP())",
-                           "@r", revisionGuid, "@t", transitionGuid, "@b", revision[0], "@a", transition[3], "@u", userGuid);
                 db.Commit();
             }
         }
@@ -1269,7 +1259,6 @@ namespace Melnotro.Sdk.DxpAppServer
                 db.Execute("DELETE FROM `VAULT_RELEASES` WHERE `ITEMREVISIONGUID` = @r", "@r", revision);
                 db.DeleteFile(file);
             }
-            db.Execute("DELETE FROM `VAULT_LIFECYCLESTATECHANGES` WHERE `ITEMREVISIONGUID` = @r", "@r", revision);
             db.Execute("DELETE FROM `VAULT_ITEMREVISIONS` WHERE `GUID` = @r", "@r", revision);
         }
     }

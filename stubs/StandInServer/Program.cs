@@ -10,7 +10,6 @@
 // Start: mono StandInServer.exe [prefix]   (default prefix http://127.0.0.1:8091/)
 using System;
 using System.Collections.Specialized;
-using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -21,8 +20,6 @@ namespace StandInServer
 {
     public static class Program
     {
-        private const int MaxImageKeyLength = 700;
-
         public static int Main(string[] args)
         {
             string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8091/";
@@ -77,23 +74,16 @@ namespace StandInServer
                 }
                 else if (rawPath.EndsWith("/UploadImage", StringComparison.OrdinalIgnoreCase))
                 {
-                    if (request.HttpMethod != "PUT")
-                    {
-                        Text(response, 405, "UploadImage takes PUT");
-                    }
-                    else
-                    {
-                        UploadImage(request, response, query);
-                    }
+                    UploadImage(request, response, query);
                 }
-                else if (rawPath.IndexOf("/Image/", StringComparison.OrdinalIgnoreCase) >= 0 && IsRead(request))
+                else if (rawPath.IndexOf("/Image/", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     int at = rawPath.IndexOf("/Image/", StringComparison.OrdinalIgnoreCase);
-                    GetImage(request, response, Uri.UnescapeDataString(rawPath.Substring(at + "/Image/".Length)));
+                    GetImage(response, Uri.UnescapeDataString(rawPath.Substring(at + "/Image/".Length)));
                 }
-                else if (rawPath.IndexOf("/Download/", StringComparison.OrdinalIgnoreCase) >= 0 && IsRead(request))
+                else if (rawPath.IndexOf("/Download/", StringComparison.OrdinalIgnoreCase) >= 0)
                 {
-                    GetPackage(request, response, query["RevisionGUID"]);
+                    GetPackage(response, query["RevisionGUID"]);
                 }
                 else
                 {
@@ -147,9 +137,9 @@ namespace StandInServer
         {
             string session = query["sessionhandle"];
             string key = query["key"];
-            if (string.IsNullOrEmpty(key) || key.Length > MaxImageKeyLength)
+            if (string.IsNullOrEmpty(key))
             {
-                Text(response, 400, "A key of 1 to " + MaxImageKeyLength + " characters is required.");
+                Text(response, 400, "A key is required.");
                 return;
             }
 
@@ -174,34 +164,29 @@ namespace StandInServer
                     db.Execute("DELETE FROM `VAULT_IMAGES` WHERE `IMAGEKEY` = @k", "@k", key);
                     db.DeleteFile(previous);
                 }
-                string contentType = string.IsNullOrEmpty(request.ContentType) || request.ContentType.StartsWith("application/octet-stream")
-                    ? ContentTypeOf(key)
-                    : request.ContentType;
-                db.Execute("INSERT INTO `VAULT_IMAGES` (`IMAGEKEY`, `FILEID`, `CONTENTTYPE`, `UPLOADEDBYGUID`, `UPLOADEDAT`) " +
-                           "VALUES (@k, @f, @c, @u, UTC_TIMESTAMP())",
-                           "@k", key, "@f", fileId, "@c", contentType, "@u", user);
+                db.Execute("INSERT INTO `VAULT_IMAGES` (`IMAGEKEY`, `FILEID`, `UPLOADEDBYGUID`, `UPLOADEDAT`) " +
+                           "VALUES (@k, @f, @u, UTC_TIMESTAMP())",
+                           "@k", key, "@f", fileId, "@u", user);
                 db.Commit();
             }
             Text(response, 200, "OK");
         }
 
-        private static void GetImage(HttpListenerRequest request, HttpListenerResponse response, string key)
+        private static void GetImage(HttpListenerResponse response, string key)
         {
             using (var db = StandInDatabase.Open())
             {
-                var row = db.Query("SELECT `FILEID`, `CONTENTTYPE` FROM `VAULT_IMAGES` WHERE `IMAGEKEY` = @k",
-                                   r => new[] { StandInDatabase.Text(r, "FILEID"), StandInDatabase.Text(r, "CONTENTTYPE") },
-                                   "@k", key);
-                if (row.Count == 0)
+                var fileId = db.Scalar("SELECT `FILEID` FROM `VAULT_IMAGES` WHERE `IMAGEKEY` = @k", "@k", key) as string;
+                if (fileId == null)
                 {
                     Text(response, 404, "No image with key " + key);
                     return;
                 }
-                SendFile(db, request, response, row[0][0], row[0][1] == "" ? ContentTypeOf(key) : row[0][1], null);
+                SendFile(db, response, fileId, "application/octet-stream");
             }
         }
 
-        private static void GetPackage(HttpListenerRequest request, HttpListenerResponse response, string revisionGuid)
+        private static void GetPackage(HttpListenerResponse response, string revisionGuid)
         {
             if (string.IsNullOrEmpty(revisionGuid))
             {
@@ -210,21 +195,18 @@ namespace StandInServer
             }
             using (var db = StandInDatabase.Open())
             {
-                var row = db.Query("SELECT rel.`FILEID`, f.`FILENAME` FROM `VAULT_RELEASES` rel " +
-                                   "JOIN `VAULT_FILES` f ON f.`FILEID` = rel.`FILEID` WHERE rel.`ITEMREVISIONGUID` = @r",
-                                   r => new[] { StandInDatabase.Text(r, "FILEID"), StandInDatabase.Text(r, "FILENAME") },
-                                   "@r", StandInDatabase.Upper(revisionGuid));
-                if (row.Count == 0)
+                var fileId = db.Scalar("SELECT `FILEID` FROM `VAULT_RELEASES` WHERE `ITEMREVISIONGUID` = @r",
+                                       "@r", StandInDatabase.Upper(revisionGuid)) as string;
+                if (fileId == null)
                 {
                     Text(response, 404, "Revision " + revisionGuid + " has no released package.");
                     return;
                 }
-                SendFile(db, request, response, row[0][0], "application/zip", row[0][1]);
+                SendFile(db, response, fileId, "application/zip");
             }
         }
 
-        private static void SendFile(StandInDatabase db, HttpListenerRequest request, HttpListenerResponse response,
-                                     string fileId, string contentType, string downloadName)
+        private static void SendFile(StandInDatabase db, HttpListenerResponse response, string fileId, string contentType)
         {
             long length = db.FileLength(fileId);
             if (length < 0)
@@ -235,38 +217,10 @@ namespace StandInServer
             response.StatusCode = 200;
             response.ContentType = contentType;
             response.ContentLength64 = length;
-            if (!string.IsNullOrEmpty(downloadName))
-            {
-                response.AddHeader("Content-Disposition", "attachment; filename=\"" + downloadName.Replace("\"", "") + "\"");
-            }
-            if (request.HttpMethod != "HEAD")
-            {
-                db.CopyFileTo(fileId, response.OutputStream);
-            }
+            db.CopyFileTo(fileId, response.OutputStream);
         }
 
         // ------------------------------------------------------------------ helpers
-
-        private static bool IsRead(HttpListenerRequest request)
-        {
-            return request.HttpMethod == "GET" || request.HttpMethod == "HEAD";
-        }
-
-        private static string ContentTypeOf(string name)
-        {
-            switch (Path.GetExtension(name ?? "").ToLowerInvariant())
-            {
-                case ".png": return "image/png";
-                case ".jpg":
-                case ".jpeg": return "image/jpeg";
-                case ".gif": return "image/gif";
-                case ".bmp": return "image/bmp";
-                case ".svg": return "image/svg+xml";
-                case ".ico": return "image/x-icon";
-                case ".webp": return "image/webp";
-                default: return "application/octet-stream";
-            }
-        }
 
         private static void Text(HttpListenerResponse response, int status, string text)
         {

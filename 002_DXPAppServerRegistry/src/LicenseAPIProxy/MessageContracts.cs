@@ -599,9 +599,6 @@ namespace DXPAppServerRegistry.LicenseAPIProxy {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=4)]
         public string Filter;
         
-        public GetLIC_LicensesRequest() {
-        }
-        
         public GetLIC_LicensesRequest(string APIVersion, string ClientAddress, string Handle, System.DateTime ModifiedSince, string Fields, string Filter) {
             this.APIVersion = APIVersion;
             this.ClientAddress = ClientAddress;
@@ -625,11 +622,6 @@ namespace DXPAppServerRegistry.LicenseAPIProxy {
         public Result_GetLIC_Licenses WebResult;
         
         public GetLIC_LicensesResponse() {
-        }
-        
-        public GetLIC_LicensesResponse(string Message, Result_GetLIC_Licenses WebResult) {
-            this.Message = Message;
-            this.WebResult = WebResult;
         }
     }
     
@@ -847,9 +839,6 @@ namespace DXPAppServerRegistry.LicenseAPIProxy {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
         public string Password;
         
-        public LoginRequest() {
-        }
-        
         public LoginRequest(string APIVersion, string ClientAddress, string UserName, string Password) {
             this.APIVersion = APIVersion;
             this.ClientAddress = ClientAddress;
@@ -871,11 +860,6 @@ namespace DXPAppServerRegistry.LicenseAPIProxy {
         public Result_Login WebResult;
         
         public LoginResponse() {
-        }
-        
-        public LoginResponse(string Message, Result_Login WebResult) {
-            this.Message = Message;
-            this.WebResult = WebResult;
         }
     }
     
@@ -1060,11 +1044,6 @@ namespace DXPAppServerRegistry.LicenseAPIProxy {
         public bool Success;
         
         public ValidateSessionResponse() {
-        }
-        
-        public ValidateSessionResponse(string Message, bool Success) {
-            this.Message = Message;
-            this.Success = Success;
         }
     }
 }

@@ -24,6 +24,12 @@ namespace Melnotro.NetConfiguration.Classes
             : base(FilePath)
         {
         }
+
+        /// <summary>The INI's DataSourceType as a database kind (case ignored).</summary>
+        public new DatabaseType DbType
+        {
+            get { return (DatabaseType)Enum.Parse(typeof(DatabaseType), base.DbType, true); }
+        }
     }
 
     /// <summary>
