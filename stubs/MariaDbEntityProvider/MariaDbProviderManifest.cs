@@ -73,9 +73,6 @@ namespace MariaDbEntityProvider
                     return TypeUsage.CreateStringTypeUsage(edmType, true, name == "char", GetMaxLength(storeType, 255));
                 case "longtext":
                     return TypeUsage.CreateStringTypeUsage(edmType, true, false);
-                case "decimal":
-                    return TypeUsage.CreateDecimalTypeUsage(edmType,
-                        GetByteFacet(storeType, "Precision", 18), GetByteFacet(storeType, "Scale", 2));
                 default:
                     return TypeUsage.CreateDefaultTypeUsage(edmType);
             }
@@ -95,21 +92,12 @@ namespace MariaDbEntityProvider
             {
                 case PrimitiveTypeKind.Boolean:
                     return Default("bool");
-                case PrimitiveTypeKind.Int16:
-                    return Default("smallint");
                 case PrimitiveTypeKind.Int32:
                     return Default("int");
                 case PrimitiveTypeKind.Int64:
                     return Default("bigint");
-                case PrimitiveTypeKind.Single:
-                    return Default("float");
-                case PrimitiveTypeKind.Double:
-                    return Default("double");
                 case PrimitiveTypeKind.DateTime:
                     return Default("datetime");
-                case PrimitiveTypeKind.Decimal:
-                    return TypeUsage.CreateDecimalTypeUsage(StoreTypeNameToStorePrimitiveType["decimal"],
-                        GetByteFacet(edmType, "Precision", 18), GetByteFacet(edmType, "Scale", 2));
                 case PrimitiveTypeKind.String:
                     Facet facet;
                     bool fixedLength = edmType.Facets.TryGetValue("FixedLength", false, out facet)
@@ -144,16 +132,6 @@ namespace MariaDbEntityProvider
             if (type.Facets.TryGetValue("MaxLength", false, out facet) && !facet.IsUnbounded && facet.Value != null)
             {
                 return (int)facet.Value;
-            }
-            return fallback;
-        }
-
-        private static byte GetByteFacet(TypeUsage type, string name, byte fallback)
-        {
-            Facet facet;
-            if (type.Facets.TryGetValue(name, false, out facet) && !facet.IsUnbounded && facet.Value != null)
-            {
-                return (byte)facet.Value;
             }
             return fallback;
         }

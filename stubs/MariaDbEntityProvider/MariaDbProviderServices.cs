@@ -86,20 +86,13 @@ namespace MariaDbEntityProvider
 
             switch (primitive.PrimitiveTypeKind)
             {
-                case PrimitiveTypeKind.Binary: return DbType.Binary;
                 case PrimitiveTypeKind.Boolean: return DbType.Boolean;
                 case PrimitiveTypeKind.Byte: return DbType.Byte;
                 case PrimitiveTypeKind.SByte: return DbType.SByte;
-                case PrimitiveTypeKind.Int16: return DbType.Int16;
                 case PrimitiveTypeKind.Int32: return DbType.Int32;
                 case PrimitiveTypeKind.Int64: return DbType.Int64;
-                case PrimitiveTypeKind.Single: return DbType.Single;
-                case PrimitiveTypeKind.Double: return DbType.Double;
-                case PrimitiveTypeKind.Decimal: return DbType.Decimal;
                 case PrimitiveTypeKind.DateTime: return DbType.DateTime;
                 case PrimitiveTypeKind.DateTimeOffset: return DbType.DateTimeOffset;
-                case PrimitiveTypeKind.Time: return DbType.Time;
-                case PrimitiveTypeKind.Guid: return DbType.Guid;
                 case PrimitiveTypeKind.String: return DbType.String;
                 default:
                     throw new NotSupportedException("Parameter type '" + primitive.PrimitiveTypeKind + "' is not supported.");

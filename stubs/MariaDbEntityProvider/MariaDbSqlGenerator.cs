@@ -62,7 +62,6 @@ namespace MariaDbEntityProvider
             public readonly List<string> GroupBy = new List<string>();
             public List<string> OrderBy = new List<string>();
             public string Limit;
-            public string Offset;
 
             /// <summary>
             /// Only a FROM clause, so it can be used as a join input as it is.
@@ -72,7 +71,7 @@ namespace MariaDbEntityProvider
                 get
                 {
                     return From != null && !Projected && Where.Count == 0 && GroupBy.Count == 0
-                           && OrderBy.Count == 0 && Limit == null && Offset == null;
+                           && OrderBy.Count == 0 && Limit == null;
                 }
             }
         }
@@ -211,7 +210,7 @@ namespace MariaDbEntityProvider
                 {
                     var filter = (DbFilterExpression)e;
                     select = Relation(filter.Input.Expression);
-                    if (select.Limit != null || select.Offset != null) select = Wrap(select);
+                    if (select.Limit != null) select = Wrap(select);
                     Push(filter.Input.VariableName, select.Element);
                     select.Where.Add(Sql(filter.Predicate));
                     Pop();
@@ -231,21 +230,10 @@ namespace MariaDbEntityProvider
                 {
                     var sort = (DbSortExpression)e;
                     select = Relation(sort.Input.Expression);
-                    if (select.Limit != null || select.Offset != null) select = Wrap(select);
+                    if (select.Limit != null) select = Wrap(select);
                     Push(sort.Input.VariableName, select.Element);
                     select.OrderBy = SortKeys(sort.SortOrder);
                     Pop();
-                    return select;
-                }
-                case DbExpressionKind.Skip:
-                {
-                    var skip = (DbSkipExpression)e;
-                    select = Relation(skip.Input.Expression);
-                    if (select.Limit != null || select.Offset != null) select = Wrap(select);
-                    Push(skip.Input.VariableName, select.Element);
-                    select.OrderBy = SortKeys(skip.SortOrder);
-                    Pop();
-                    select.Offset = Sql(skip.Count);
                     return select;
                 }
                 case DbExpressionKind.Limit:
@@ -263,11 +251,6 @@ namespace MariaDbEntityProvider
                     var join = (DbJoinExpression)e;
                     string op = e.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN " : " LEFT OUTER JOIN ";
                     return Join(new[] { join.Left, join.Right }, op, join.JoinCondition);
-                }
-                case DbExpressionKind.CrossJoin:
-                {
-                    var join = (DbCrossJoinExpression)e;
-                    return Join(join.Inputs, " CROSS JOIN ", null);
                 }
                 case DbExpressionKind.GroupBy:
                     return GroupBy((DbGroupByExpression)e);
@@ -303,12 +286,9 @@ namespace MariaDbEntityProvider
                 from.Append(i > 0 && input.IsJoin ? "(" + input.From + ")" : input.From);
                 members.Add(new KeyValuePair<string, Value>(inputs[i].VariableName, input.Element));
             }
-            if (condition != null)
-            {
-                foreach (var member in members) Push(member.Key, member.Value);
-                from.Append(" ON ").Append(Sql(condition));
-                foreach (var member in members) Pop();
-            }
+            foreach (var member in members) Push(member.Key, member.Value);
+            from.Append(" ON ").Append(Sql(condition));
+            foreach (var member in members) Pop();
             return new Select { From = from.ToString(), IsJoin = true, Element = new Value(members) };
         }
 
@@ -319,7 +299,7 @@ namespace MariaDbEntityProvider
         private Select GroupBy(DbGroupByExpression groupBy)
         {
             Select select = Relation(groupBy.Input.Expression);
-            if (select.Limit != null || select.Offset != null) select = Wrap(select);
+            if (select.Limit != null) select = Wrap(select);
             select.OrderBy.Clear();
 
             var rowType = (RowType)((CollectionType)groupBy.ResultType.EdmType).TypeUsage.EdmType;
@@ -351,25 +331,13 @@ namespace MariaDbEntityProvider
             {
                 throw new NotSupportedException("Aggregate '" + aggregate.GetType().Name + "' is not supported.");
             }
-            string name;
-            switch (function.Function.Name)
+            if (function.Function.Name != "Count")
             {
-                case "Count":
-                case "BigCount":
-                    name = "COUNT";
-                    break;
-                case "Sum":
-                case "Min":
-                case "Max":
-                case "Avg":
-                    name = function.Function.Name.ToUpperInvariant();
-                    break;
-                default:
-                    throw new NotSupportedException("Aggregate function 'Edm." + function.Function.Name + "' is not supported.");
+                throw new NotSupportedException("Aggregate function 'Edm." + function.Function.Name + "' is not supported.");
             }
             var arguments = new List<string>();
             foreach (DbExpression argument in function.Arguments) arguments.Add(Sql(argument));
-            return name + "(" + (function.Distinct ? "DISTINCT " : "") + string.Join(", ", arguments) + ")";
+            return "COUNT(" + (function.Distinct ? "DISTINCT " : "") + string.Join(", ", arguments) + ")";
         }
 
         private List<string> SortKeys(IList<DbSortClause> clauses)
@@ -399,12 +367,6 @@ namespace MariaDbEntityProvider
             if (select.GroupBy.Count > 0) sql.Append(" GROUP BY ").Append(string.Join(", ", select.GroupBy));
             if (select.OrderBy.Count > 0) sql.Append(" ORDER BY ").Append(string.Join(", ", select.OrderBy));
             if (select.Limit != null) sql.Append(" LIMIT ").Append(select.Limit);
-            if (select.Offset != null)
-            {
-                // MariaDB has no OFFSET without LIMIT; this is the largest row count it takes.
-                if (select.Limit == null) sql.Append(" LIMIT 18446744073709551615");
-                sql.Append(" OFFSET ").Append(select.Offset);
-            }
             return sql.ToString();
         }
 
@@ -538,13 +500,6 @@ namespace MariaDbEntityProvider
                     foreach (DbExpression item in inExpression.List) items.Add(Sql(item));
                     return "(" + Sql(inExpression.Item) + " IN (" + string.Join(", ", items) + "))";
                 }
-                case DbExpressionKind.Like:
-                {
-                    var like = (DbLikeExpression)e;
-                    string sql = "(" + Sql(like.Argument) + " LIKE " + Sql(like.Pattern);
-                    if (like.Escape.ExpressionKind != DbExpressionKind.Null) sql += " ESCAPE " + Sql(like.Escape);
-                    return sql + ")";
-                }
                 case DbExpressionKind.Case:
                 {
                     var caseExpression = (DbCaseExpression)e;
@@ -557,23 +512,6 @@ namespace MariaDbEntityProvider
                     sql.Append(" ELSE ").Append(Sql(caseExpression.Else)).Append(" END");
                     return sql.ToString();
                 }
-                case DbExpressionKind.Cast:
-                {
-                    var cast = (DbCastExpression)e;
-                    return "CAST(" + Sql(cast.Argument) + " AS " + CastType(cast.ResultType) + ")";
-                }
-                case DbExpressionKind.Plus:
-                    return Arithmetic((DbArithmeticExpression)e, " + ");
-                case DbExpressionKind.Minus:
-                    return Arithmetic((DbArithmeticExpression)e, " - ");
-                case DbExpressionKind.Multiply:
-                    return Arithmetic((DbArithmeticExpression)e, " * ");
-                case DbExpressionKind.Divide:
-                    return Arithmetic((DbArithmeticExpression)e, IsInteger(e.ResultType) ? " DIV " : " / ");
-                case DbExpressionKind.Modulo:
-                    return Arithmetic((DbArithmeticExpression)e, " % ");
-                case DbExpressionKind.UnaryMinus:
-                    return "(-" + Sql(((DbArithmeticExpression)e).Arguments[0]) + ")";
                 case DbExpressionKind.Function:
                     return Function((DbFunctionExpression)e);
                 default:
@@ -584,11 +522,6 @@ namespace MariaDbEntityProvider
         private string Binary(DbBinaryExpression e, string op)
         {
             return "(" + Sql(e.Left) + op + Sql(e.Right) + ")";
-        }
-
-        private string Arithmetic(DbArithmeticExpression e, string op)
-        {
-            return "(" + Sql(e.Arguments[0]) + op + Sql(e.Arguments[1]) + ")";
         }
 
         private string Subquery(DbExpression relation)
@@ -607,36 +540,11 @@ namespace MariaDbEntityProvider
             {
                 throw new NotSupportedException("Function '" + function.FullName + "' is not supported.");
             }
-            var arguments = new List<string>();
-            foreach (DbExpression argument in e.Arguments) arguments.Add(Sql(argument));
-
-            switch (function.Name)
+            if (function.Name == "ToUpper")
             {
-                case "ToUpper":
-                    return "UPPER(" + arguments[0] + ")";
-                case "ToLower":
-                    return "LOWER(" + arguments[0] + ")";
-                case "Trim":
-                    return "TRIM(" + arguments[0] + ")";
-                case "LTrim":
-                    return "LTRIM(" + arguments[0] + ")";
-                case "RTrim":
-                    return "RTRIM(" + arguments[0] + ")";
-                case "Length":
-                    return "CHAR_LENGTH(" + arguments[0] + ")";
-                case "Concat":
-                    return "CONCAT(" + arguments[0] + ", " + arguments[1] + ")";
-                case "IndexOf":
-                    return "LOCATE(" + arguments[0] + ", " + arguments[1] + ")";
-                case "Contains":
-                    return "(LOCATE(" + arguments[1] + ", " + arguments[0] + ") > 0)";
-                case "StartsWith":
-                    return "(LEFT(" + arguments[0] + ", CHAR_LENGTH(" + arguments[1] + ")) = " + arguments[1] + ")";
-                case "EndsWith":
-                    return "(RIGHT(" + arguments[0] + ", CHAR_LENGTH(" + arguments[1] + ")) = " + arguments[1] + ")";
-                default:
-                    throw new NotSupportedException("Function '" + function.FullName + "' is not supported.");
+                return "UPPER(" + Sql(e.Arguments[0]) + ")";
             }
+            throw new NotSupportedException("Function '" + function.FullName + "' is not supported.");
         }
 
         private string Constant(DbConstantExpression e)
@@ -661,72 +569,20 @@ namespace MariaDbEntityProvider
             {
                 return "'" + ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.ffffff", CultureInfo.InvariantCulture) + "'";
             }
-            if (value is double || value is float)
-            {
-                return ((IFormattable)value).ToString("R", CultureInfo.InvariantCulture);
-            }
-            if (value is byte || value is sbyte || value is short || value is int || value is long || value is decimal)
+            if (value is byte || value is sbyte || value is short || value is int || value is long)
             {
                 return ((IFormattable)value).ToString(null, CultureInfo.InvariantCulture);
             }
             throw new NotSupportedException("Constants of type '" + value.GetType().Name + "' are not supported.");
         }
 
-        private static string CastType(TypeUsage type)
-        {
-            var primitive = type.EdmType as PrimitiveType;
-            if (primitive == null)
-            {
-                throw new NotSupportedException("Expression kind 'Cast' to '" + type.EdmType.Name + "' is not supported.");
-            }
-            switch (primitive.PrimitiveTypeKind)
-            {
-                case PrimitiveTypeKind.Boolean:
-                case PrimitiveTypeKind.Byte:
-                case PrimitiveTypeKind.SByte:
-                case PrimitiveTypeKind.Int16:
-                case PrimitiveTypeKind.Int32:
-                case PrimitiveTypeKind.Int64:
-                    return "SIGNED";
-                case PrimitiveTypeKind.Single:
-                case PrimitiveTypeKind.Double:
-                    return "DOUBLE";
-                case PrimitiveTypeKind.Decimal:
-                    return "DECIMAL(65, 30)";
-                case PrimitiveTypeKind.String:
-                    return "CHAR";
-                case PrimitiveTypeKind.DateTime:
-                    return "DATETIME(6)";
-                default:
-                    throw new NotSupportedException("Expression kind 'Cast' to '" + primitive.PrimitiveTypeKind + "' is not supported.");
-            }
-        }
-
-        private static bool IsInteger(TypeUsage type)
-        {
-            var primitive = type.EdmType as PrimitiveType;
-            if (primitive == null) return false;
-            switch (primitive.PrimitiveTypeKind)
-            {
-                case PrimitiveTypeKind.Byte:
-                case PrimitiveTypeKind.SByte:
-                case PrimitiveTypeKind.Int16:
-                case PrimitiveTypeKind.Int32:
-                case PrimitiveTypeKind.Int64:
-                    return true;
-                default:
-                    return false;
-            }
-        }
-
         // ---------------------------------------------------------------- names and scope
 
         /// <summary>
-        /// The table as `schema`.`table` (MariaDB's schema is the database), or its defining query.
+        /// The table as `schema`.`table` (MariaDB's schema is the database).
         /// </summary>
         private static string TableName(EntitySetBase set)
         {
-            if (!string.IsNullOrEmpty(set.DefiningQuery)) return "(" + set.DefiningQuery + ")";
             string table = Quote(string.IsNullOrEmpty(set.Table) ? set.Name : set.Table);
             return string.IsNullOrEmpty(set.Schema) ? table : Quote(set.Schema) + "." + table;
         }
