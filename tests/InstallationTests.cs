@@ -69,6 +69,28 @@ namespace Backend.Tests
             Assert.Equal(File.ReadAllBytes(Path.Combine(folder, "setup.exe")), start);
         }
 
+        private sealed class Counted : IDisposable
+        {
+            public int Disposals;
+            public void Dispose() { Disposals++; }
+        }
+
+        private class Holder : Disposable
+        {
+            [Using] protected Counted held = new Counted();
+            public Counted Held { get { return held; } }
+        }
+
+        private sealed class DerivedHolder : Holder { }
+
+        [Fact]
+        public void DisposeReleasesAnInheritedUsingFieldOnce()
+        {
+            var holder = new DerivedHolder();
+            holder.Dispose();
+            Assert.Equal(1, holder.Held.Disposals);
+        }
+
         [Fact]
         public void OpeningAFileWithoutArchiveFails()
         {

@@ -32,6 +32,7 @@ namespace Melnotro.Installation
                 // program size need not be known in advance.
                 if(!SignatureExists(this, out offset))
                 {
+                    Dispose();
                     throw new Exception("Archive signature not found");
                 }
                 Initialize();

@@ -96,8 +96,10 @@ namespace Melnotro.Installation
 			// Recursion ends past Object, whose BaseType is null.
 			if (type == null) return Enumerable.Empty<FieldInfo>();
 			
+			// DeclaredOnly lists each field once, at its declaring type, so an inherited field is
+			// not released again at every level below it.
 			return type.
-				GetFields(flags).
+				GetFields(flags | BindingFlags.DeclaredOnly).
 				Concat(GetAllFields(type.BaseType, flags));
 			
 			#endregion
