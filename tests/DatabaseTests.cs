@@ -86,6 +86,14 @@ namespace Backend.Tests
             var sqlServer = build(DatabaseType.SQLSERVER, "sqlhost");
             Assert.Equal(new object[] { "sqlhost", "Name", "User", "Secret" },
                          new[] { "data source", "initial catalog", "user id", "password" }.Select(k => sqlServer[k]));
+
+            // a connection string given whole is used as it is, with the configured provider
+            string given = dbConfig.ConnectionString();
+            Assert.Equal(given, new DBConfig(given).ConnectionString());
+            using (var db = new DBConfig(given).CreateNewEntities())
+            {
+                Assert.NotNull(db.TBL_Categories.Find(Seed.UpdatesCategory));
+            }
         }
 
         [Fact]

@@ -43,6 +43,11 @@ namespace Backend.Tests
 
             Assert.Equal(new[] { "2.0.0.0" }, Offered("1.0.0.0"));
             Assert.Equal(new[] { "4.0.0.0" }, Offered("3.0.0.0"));
+
+            // another product's break leaves this product's download links alone
+            string other = Jobs.PublishPublic(admin, Jobs.NewName(), "3.0.0.0").Guid("ProductGuid");
+            var update = Call("GetUpdateProduct", "SessionID", admin, "ProductGUID", other, "PlatformVersions", Jobs.Platform());
+            Assert.Contains("RevisionGUID=", update.Element(Ns + "Versions").Elements().Single().Element(Ns + "URL").Value);
         }
 
         [Fact]
@@ -81,8 +86,11 @@ namespace Backend.Tests
             var update = Jobs.Publish(admin, Jobs.NewName("Update"), "1.0.0.0", true);
             Assert.Equal(update.Guid(), Jobs.Upload(admin, update.Guid(), Jobs.UpdatePackage(linked)));
 
-            Call("AddSharing", "SessionID", admin, "ACLEntries", Jobs.Share(Jobs.ItemOf(admin, update.Guid("ProductGuid")), "aclOrganization", Seed.OtherAccount));
+            string item = Jobs.ItemOf(admin, update.Guid("ProductGuid"));
+            Call("AddSharing", "SessionID", admin, "ACLEntries", Jobs.Share(item, "aclOrganization", Seed.OtherAccount));
             Assert.Contains(Call("GetSharings", "SessionID", admin, "ObjectIDs", new[] { linked }).Elements(), e => e.Element(Ns + "UserScope").Value == Seed.OtherAccount);
+            Call("DeleteSharing", "SessionID", admin, "ACLEntries", Jobs.Share(item, "aclOrganization", Seed.OtherAccount));
+            Assert.DoesNotContain(Call("GetSharings", "SessionID", admin, "ObjectIDs", new[] { linked }).Elements(), e => e.Element(Ns + "UserScope").Value == Seed.OtherAccount);
         }
 
         [Fact]

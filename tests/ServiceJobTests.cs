@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
+using System.ServiceModel.Channels;
 using System.Text;
 using System.Xml.Linq;
 using Melnotro.Installation;
@@ -128,7 +129,8 @@ namespace Backend.Tests
         public void Job02_PublishNewProductCreatesAPlannedNotPublishedVersion()
         {
             string hrid = Jobs.NewName();
-            var version = Jobs.Publish(admin, hrid);
+            var version = Jobs.Publish(admin, hrid, "1.0");
+            Assert.Equal("1.0.0.0", version.Element(Ns + "Version").Value);
             Assert.Equal("not published", version.Element(Ns + "Status").Value);
             Assert.Equal(Seed.PlannedState, version.Guid("LifeCycleStateGuid"));
             Assert.NotEmpty(version.Guid("RevisionGuid"));
@@ -159,6 +161,11 @@ namespace Backend.Tests
             var listed = Call("GetProductsForOrganization", "SessionID", admin, "onlyLastVersion", false).Elements().Single(p => p.Guid() == productGuid);
             Assert.Equal("2", listed.Element(Ns + "LicensingMode").Value);
             Assert.Equal("Renamed", listed.Element(Ns + "Versions").Elements().Single().Element(Ns + "Title").Value);
+
+            // an administrator of another organisation is not the owner
+            string other = Login("admin2", "admin2");
+            Assert.Contains(productGuid, Assert.Throws<SoapFault>(() => Call("UpdateProduct", "SessionID", other, "Product", product)).Message);
+            Assert.Contains(productGuid, Assert.Throws<SoapFault>(() => Call("UpdateProductVersion", "SessionID", other, "Version", version.Elements().ToArray())).Message);
 
             product[0].Value = "00000000-0000-0000-0000-000000000000";
             Assert.Contains("not found", Assert.Throws<SoapFault>(() => Call("UpdateProduct", "SessionID", admin, "Product", product)).Message);
@@ -209,6 +216,9 @@ namespace Backend.Tests
             var first = Jobs.PublishPublic(admin, hrid);
             string package = Call("GetProductVersionByGUID", "SessionID", admin, "VersionGUID", first.Guid(), "PlatformVersion", Jobs.Platform()).Element(Ns + "URL").Value;
             var second = Call("PublishProductNewVersion", "SessionID", admin, "Version", Jobs.Version("2.0.0.0", false, first.Guid("ProductGuid")));
+            string other = Login("admin2", "admin2");
+            Assert.Contains(first.Guid("ProductGuid"), Assert.Throws<SoapFault>(() => Call("DeleteProductVersion", "SessionID", other, "VersionGUID", second.Guid())).Message);
+            Assert.Contains(first.Guid("ProductGuid"), Assert.Throws<SoapFault>(() => Call("DeleteProductVersionWithData", "SessionID", other, "VersionGUID", second.Guid())).Message);
             Call("DeleteProductVersion", "SessionID", admin, "VersionGUID", second.Guid());
             Assert.Single(Call("GetProductsForOrganization", "SessionID", admin, "onlyLastVersion", false).Elements().Single(p => p.Guid() == first.Guid("ProductGuid")).Element(Ns + "Versions").Elements());
 
@@ -220,10 +230,14 @@ namespace Backend.Tests
             Assert.Null(Call("GetProductVersionByGUID", "SessionID", admin, "VersionGUID", first.Guid(), "PlatformVersion", Jobs.Platform()));
             Assert.Throws<WebException>(() => new WebClient().DownloadData(package));
 
-            // Test signs in as admin and deletes, with its data, the first version of the first update product
+            // Test deletes, with its data, the first version of the first update product the caller's
+            // session lists; without a session it is refused, and with none listed it does nothing
             string update = "0000-" + Jobs.NewName("Update");
             Jobs.PublishPublic(admin, update, "1.0.0.0", true);
-            Call("Test");
+            Assert.Throws<SoapFault>(() => Call("Test"));
+            Call("Test", "SessionID", other);
+            Assert.Equal("true", Call("CheckProductExists", "SessionID", admin, "ProductId", update).Value);
+            Call("Test", "SessionID", admin);
             Assert.Equal("false", Call("CheckProductExists", "SessionID", admin, "ProductId", update).Value);
         }
 
@@ -244,7 +258,10 @@ namespace Backend.Tests
             Assert.Contains("RevisionGUID=", product.Element(Ns + "Versions").Elements().Single().Element(Ns + "URL").Value);
             Assert.Contains(Call("GetProductsByGuids", "SessionID", other, "Guids", new[] { productGuid }, "PlatformVersions", Jobs.Platform()).Elements(), p => p.Guid() == productGuid);
             Assert.Contains(Call("GetProductsByHrids", "SessionID", other, "Hrids", new[] { hrid }, "PlatformVersions", Jobs.Platform()).Elements(), p => p.Guid() == productGuid);
-            Assert.Contains(Call("GetThirdPartyExtensions", "SessionID", other).Elements(), p => p.Guid() == productGuid);
+            Assert.Contains("dmin", Assert.Throws<SoapFault>(() => Call("GetThirdPartyExtensions", "SessionID", other)).Message);
+            string theirs = Jobs.PublishPublic(other, Jobs.NewName()).Guid("ProductGuid");
+            Call("AddSharing", "SessionID", other, "ACLEntries", Jobs.Share(Jobs.ItemOf(other, theirs), "aclOrganization", Seed.AdminAccount));
+            Assert.Contains(Call("GetThirdPartyExtensions", "SessionID", admin).Elements(), p => p.Guid() == theirs);
             Assert.Contains(Call("GetAvailableProducts", "SessionID", other, "MelnotroUpdate", 0).Elements(), p => p.Guid() == productGuid);
             Assert.Contains(Call("GetAvailableProductsByGuids", "SessionID", other, "Guids", new[] { productGuid }).Elements(), p => p.Guid() == productGuid);
             Assert.DoesNotContain(Call("GetProductsForOrganization", "SessionID", other)?.Elements() ?? Enumerable.Empty<XElement>(), p => p.Guid() == productGuid);
@@ -296,6 +313,12 @@ namespace Backend.Tests
             Assert.Equal(licenceProduct, Mapped(Call("GetLIC_ProductMapsForExtension", "SessionID", admin, "ProductGUID", productGuid)));
             Assert.Equal(licenceProduct, Mapped(Call("GetLIC_ProductMapsForExtensions", "SessionID", admin, "ProductGUIDs", new[] { productGuid })));
             Call("DeleteLIC_ProductMap", "SessionID", admin, "LIC_ProductGUID", licenceProduct);
+            // a map added again after a delete is the one the next delete takes, not an inactive one
+            for (int round = 0; round < 4; round++)
+            {
+                Call("AddLIC_ProductMap", "SessionID", admin, "ProductMap", new[] { E("LIC_ProductGuid", licenceProduct), E("ProductGuid", productGuid) });
+                Call("DeleteLIC_ProductMap", "SessionID", admin, "LIC_ProductGUID", licenceProduct);
+            }
             Assert.Empty(Call("GetLIC_ProductMaps", "SessionID", admin, "LIC_ProductGUID", licenceProduct)?.Elements() ?? Enumerable.Empty<XElement>());
         }
 
@@ -374,6 +397,13 @@ namespace Backend.Tests
             Assert.Equal("Failed to validate session with LicenseAPI", Assert.Throws<Exception>(() => client.Login(Guid.NewGuid().ToString())).Message);
             Assert.Null(client.SessionID);
             Assert.Throws<ApplicationException>(() => client.GetLicense("CODE-1"));
+
+            // a SOAP 1.1 fault reaches the caller with its text
+            string envelope = "<s:Envelope xmlns:s='http://schemas.xmlsoap.org/soap/envelope/'><s:Body><s:Fault><faultcode>s:Client</faultcode>" +
+                              "<faultstring>Session expired</faultstring></s:Fault></s:Body></s:Envelope>";
+            Message fault = Message.CreateMessage(System.Xml.XmlReader.Create(new StringReader(envelope)), int.MaxValue, MessageVersion.Soap11);
+            new DXPAppServerRegistry.Controllers.LicenseAPIClient.FaultMessageInspector().AfterReceiveReply(ref fault, null);
+            Assert.Equal("Session expired", MessageFault.CreateFault(fault, int.MaxValue).Reason.GetMatchingTranslation().Text);
         }
     }
 }

@@ -24,7 +24,8 @@ namespace DXPAppServerRegistry
         public static Int64 VersionToInt64(string value)
         {
             var v = new System.Version(value);
-            return v.Major * 281474976710655 + v.Minor * 4294967295 + v.Build * 65535 + v.Revision;
+            // A two- or three-part version leaves Build or Revision at -1; it counts as 0.
+            return v.Major * 281474976710655 + v.Minor * 4294967295 + Math.Max(v.Build, 0) * 65535 + Math.Max(v.Revision, 0);
         }
     }
 }

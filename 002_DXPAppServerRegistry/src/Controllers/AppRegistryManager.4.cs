@@ -41,6 +41,7 @@ namespace DXPAppServerRegistry.Controllers
             List<ASR_ProductResource> Resources = DataEntities.TBL_ProductResources.Where(
                 resource => resource.Active == 1 && VersionGuids.Contains(resource.ProductVersionGuid)).ToList();
             LogPerformanceData(ref TickCount, "GetResources", false);
+            DataEntities.Dispose();
             return Products;
         }
 

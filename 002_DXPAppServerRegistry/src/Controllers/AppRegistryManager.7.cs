@@ -268,9 +268,9 @@ namespace DXPAppServerRegistry.Controllers
             }
 
             var db = DBConfiguration.CreateNewEntities();
-            // Only the first map for this licence product is deactivated, whether or not it is
-            // already inactive; any further maps with the same LIC_ProductGuid stay as they are.
-            LIC_ProductMap productMap = db.TBL_ProductMaps.Where(P => P.LIC_ProductGuid == LIC_ProductGuid).FirstOrDefault();
+            // Only the first active map for this licence product is deactivated; any further maps
+            // with the same LIC_ProductGuid stay as they are.
+            LIC_ProductMap productMap = db.TBL_ProductMaps.Where(P => P.LIC_ProductGuid == LIC_ProductGuid && P.Active == 1).FirstOrDefault();
             if (productMap != null)
             {
                 // Deletion is soft: the row stays and is hidden from the Active == 1 queries

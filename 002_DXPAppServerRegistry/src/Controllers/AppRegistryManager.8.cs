@@ -37,11 +37,6 @@ namespace DXPAppServerRegistry.Controllers
                 return;
             }
 
-            if (ToDelete == true)
-            {
-                return;
-            }
-
             Entities Entities = DBConfiguration.CreateNewEntities();
 
             // With no version given, every active version of the product is considered. With a
@@ -102,6 +97,7 @@ namespace DXPAppServerRegistry.Controllers
                     }
                 }
             }
+            Entities.Dispose();
         }
 
         /// <summary>

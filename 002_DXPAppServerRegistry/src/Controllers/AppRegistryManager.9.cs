@@ -53,7 +53,7 @@ namespace DXPAppServerRegistry.Controllers
                 products.Guid == productGuid.ToUpper() && products.Active == 1).ToList();
             ASR_Product product = productList.FirstOrDefault();
 
-            if (product == null) { return null; }
+            if (product == null) { DataEntities.Dispose(); return null; }
 
             // A default platform version lets the version filter run when the caller gives none.
             if (platformVersion == null) { platformVersion = new ASR_PlatformVersion(); } // For filter
@@ -64,15 +64,15 @@ namespace DXPAppServerRegistry.Controllers
 
             FilterRemovedOrHiddenOrOldProducts(new List<ASR_Product>() { product }, false);
             // Returning here also keeps the Min call below from throwing on an empty sequence.
-            if (product.Versions.Count == 0) { return null; }
+            if (product.Versions.Count == 0) { DataEntities.Dispose(); return null; }
 
             var FirstVersion = product.Versions.Min(v => v.Version);
 
-            // Looks for the lowest version flagged as a break at or above the product's lowest
+            // Looks for the product's lowest version flagged as a break at or above its lowest
             // remaining version. Later steps cut links and versions from that point on.
             var BreakVersion = DataEntities.TBL_ProductVersions
                 .OrderBy(v => v.Version)
-                .Where(v => v.IsBreak == 1 && v.Version >= FirstVersion)
+                .Where(v => v.ProductGuid == product.Guid && v.IsBreak == 1 && v.Version >= FirstVersion)
                 .FirstOrDefault();
 
             // The helper is built once per manager, with an admin session, and reused on later
@@ -112,13 +112,14 @@ namespace DXPAppServerRegistry.Controllers
 
             // Lifecycle filtering can remove every version, so the list is checked again before
             // Last is called.
-            if (product.Versions.Count == 0) { return null; }
+            if (product.Versions.Count == 0) { DataEntities.Dispose(); return null; }
 
             var version = product.Versions.Last();
 
             var resources = DataEntities.TBL_ProductResources.Where(resource => resource.Active == 1 && resource.ProductVersionGuid == version.Guid).ToList();
 
             vaultHelper.SetProductsResourcesURLs(new List<ASR_Product> { product }); 
+            DataEntities.Dispose();
 
             return product;
         }

@@ -47,7 +47,7 @@ namespace DXPAppServerRegistry.Controllers
 
         private bool IsMelnotroAdmin()
         {
-            return IsUserAdmin();
+            return IsMelnotroUser() && IsUserAdmin();
         }
 
         private bool IsMelnotroTester()
@@ -490,6 +490,9 @@ namespace DXPAppServerRegistry.Controllers
 
             if (version != null)
             {
+                if (IsUserProductOwner(dataEntities, version.ProductGuid) == false && IsMelnotroAdmin() == false)
+                    throw new Exception(ErrorMessages.OwnerUserPrivilegesRequired(version.ProductGuid));
+
                 version.Active = 0;
 
                 dataEntities.SaveChanges();

@@ -83,7 +83,8 @@ namespace DXPAppServerRegistry.Controllers
             this.serviceURL = serviceURL;
 
             var proxyAddress = new EndpointAddress(serviceURL);
-            var genericBinding = new BasicHttpBinding();
+            // An https address gets transport security, so the credentials Login sends are encrypted.
+            var genericBinding = new BasicHttpBinding(serviceURL.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None);
             // Replies larger than 10485760 bytes (10 MB) are rejected by the binding.
             genericBinding.MaxReceivedMessageSize = 10485760;
             this.proxyClient = new LicenseAPIPortClient(genericBinding, proxyAddress);
@@ -217,13 +218,14 @@ namespace DXPAppServerRegistry.Controllers
                         manager.AddNamespace("SOAP-ENV", "http://schemas.xmlsoap.org/soap/envelope/");
                         XmlNode fault = doc.SelectSingleNode("//SOAP-ENV:Fault", manager);
 
-                        // Both lookups start with "//", so they search the whole document, not
-                        // only below the fault node; if the fault or either element is missing,
-                        // SelectSingleNode returns null and this throws.
-                        string faultCode = fault.SelectSingleNode("//SOAP-ENV:FaultCode", manager).InnerText;
-                        string faultString = fault.SelectSingleNode("//SOAP-ENV:FaultString", manager).InnerText;
+                        // SOAP 1.1 gives the fault's faultcode and faultstring children no namespace;
+                        // if the fault or either element is missing, SelectSingleNode returns null
+                        // and this throws.
+                        string faultCode = fault.SelectSingleNode("faultcode").InnerText;
+                        string faultString = fault.SelectSingleNode("faultstring").InnerText;
 
-                        FaultCode fCode = new FaultCode(faultCode);
+                        // The code is a qualified name such as "s:Client"; FaultCode takes its local name.
+                        FaultCode fCode = new FaultCode(faultCode.Substring(faultCode.IndexOf(':') + 1));
                         // The reply is rebuilt as a fault with the same message version and only
                         // the code and text read above, so later fault handling sees these values.
                         Message newMessage = Message.CreateMessage(reply.Version, fCode, faultString, "");

@@ -775,7 +775,7 @@ namespace DXPAppServerRegistry.Controllers
                 Binary.CopyTo(S);
             }
             // GetResponse throws a WebException for error status codes, so the else branch below
-            // only sees non-error, non-OK codes. The response is not disposed here.
+            // only sees non-error, non-OK codes, and closes the response before throwing.
             HttpWebResponse Response = (HttpWebResponse)Request.GetResponse();
 
             string Result = "";
@@ -789,7 +789,9 @@ namespace DXPAppServerRegistry.Controllers
             }
             else
             {
-                throw new Exception(Response.StatusDescription);
+                string status = Response.StatusDescription;
+                Response.Close();
+                throw new Exception(status);
             }
 
 
@@ -860,13 +862,14 @@ namespace DXPAppServerRegistry.Controllers
 
             try
             {
-                // If the script fails, the exception is thrown before the cleanup below, so the
-                // temp folder is left behind.
+                // If the script fails, the temp folder is removed before the exception is thrown.
                 vaultClient.ExecuteScript(script);
             }
             catch (Exception e)
             {
                 logger.WarnException("Vault publishing script executing failed", e);
+                ClearAttributes(root);
+                System.IO.Directory.Delete(root, true);
                 throw new ApplicationException("Vault publishing script executing failed - " + e.Message);
             }
 

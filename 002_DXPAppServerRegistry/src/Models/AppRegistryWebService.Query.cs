@@ -390,13 +390,13 @@ namespace DXPAppServerRegistry.Models
         }
 
         [System.Web.Services.WebMethodAttribute()]
-        public void Test()
+        public void Test(string SessionID)
         {
-            DXPAppServerRegistry.Controllers.AppRegistryManager appManager = GetAppManager("admin", "admin", false);
-            appManager = GetAppManager(appManager.SessionId);
+            DXPAppServerRegistry.Controllers.AppRegistryManager appManager = GetAppManager(SessionID);
 
             ASR_Product product = appManager.GetProducts(1).FirstOrDefault();
-            appManager.DeleteProductVersionWithData(product.Versions.FirstOrDefault().Guid);
+            if (product != null)
+                appManager.DeleteProductVersionWithData(product.Versions.FirstOrDefault().Guid);
             }
     }
 }

@@ -26,6 +26,7 @@ namespace DXPAppServerRegistry.Models
         public DBConfig(string connectionString)
         {
             this.appRegistryConnectionString = connectionString;
+            this.DBType = AppsServerConfigWrapper.Instance.DbType;
         }
         /// <summary>
         /// Copies its settings from the shared AppsServerConfigWrapper instance at construction
@@ -44,7 +45,7 @@ namespace DXPAppServerRegistry.Models
 
         public string ConnectionString()
         {
-            return EvsConnectionString();
+            return string.IsNullOrEmpty(appRegistryConnectionString) ? EvsConnectionString() : appRegistryConnectionString;
         }
 
         string CloudConnectionString()
