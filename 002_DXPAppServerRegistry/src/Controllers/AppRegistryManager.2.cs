@@ -27,18 +27,15 @@ namespace DXPAppServerRegistry.Controllers
             if (string.IsNullOrEmpty(versionGUID))
                 throw new Exception(ErrorMessages.EmptyIdentifierError("versionGUID"));
 
-            using (Entities ownerEntities = DBConfiguration.CreateNewEntities())
-            {
-                ASR_ProductVersion owned = ownerEntities.TBL_ProductVersions.Find(versionGUID);
-                if (owned != null && IsUserProductOwner(ownerEntities, owned.ProductGuid) == false && IsMelnotroAdmin() == false)
-                    throw new Exception(ErrorMessages.OwnerUserPrivilegesRequired(owned.ProductGuid));
-            }
+            Entities DataEntities = DBConfiguration.CreateNewEntities();
+
+            ASR_ProductVersion owned = DataEntities.TBL_ProductVersions.Find(versionGUID);
+            if (owned != null && IsUserProductOwner(DataEntities, owned.ProductGuid) == false && IsMelnotroAdmin() == false)
+                throw new Exception(ErrorMessages.OwnerUserPrivilegesRequired(owned.ProductGuid));
 
             // The vault revision is deleted before the database rows, so it is gone even when no
             // matching version row is found below.
             vaultHelper.DeleteItemRevisionByGuid(versionGUID);
-
-            Entities DataEntities = DBConfiguration.CreateNewEntities();
 
             ASR_ProductVersion p = DataEntities.TBL_ProductVersions.FirstOrDefault(a => a.Guid == versionGUID);
 
