@@ -29,7 +29,7 @@ start_database() {
   fi
   if [ -z "$(mariadb -N -e "SHOW DATABASES LIKE 'ASR'")" ]; then
     mariadb < stubs/Melnotro.Sdk.DxpAppServer/standin.sql
-    mariadb < 002_DXPAppServerRegistry/sql/schema.sql
+    mariadb < DXPAppServerRegistry/sql/schema.sql
   fi
 }
 
@@ -42,7 +42,7 @@ start_services() {
 }
 
 start_web() {
-  nohup fastcgi-mono-server4 /applications=/:"$root/002_DXPAppServerRegistry/" /socket=tcp:127.0.0.1:9123 \
+  nohup fastcgi-mono-server4 /applications=/:"$root/DXPAppServerRegistry/" /socket=tcp:127.0.0.1:9123 \
     > "$run/fastcgi.log" 2>&1 &
   echo $! > "$run/fastcgi.pid"
   wait_port 127.0.0.1 9123 fastcgi-mono-server4
@@ -80,8 +80,8 @@ case "${1:-}" in
     stop_all
     ;;
   example)
-    dotnet build 001_MelnotroInstallation/example/Example.csproj -nologo -v q
-    (cd 001_MelnotroInstallation/example && mono bin/Debug/net48/InstallerExample.exe files "${2:-/tmp/ExampleInstaller.exe}")
+    dotnet build Melnotro.Installation/example/Example.csproj -nologo -v q
+    (cd Melnotro.Installation/example && mono bin/Debug/net48/InstallerExample.exe files "${2:-/tmp/ExampleInstaller.exe}")
     ;;
   *)
     echo "usage: $0 test | start | stop | example [installer file]" >&2

@@ -381,7 +381,7 @@ namespace Backend.Tests
             Assert.Contains(unknown, detail.Element("ExceptionMessage").Value);
             Assert.Contains("AppRegistryManager", detail.Element("ExceptionStack").Value);
 
-            string log = File.ReadAllText(Path.Combine(TestsFolder(), "..", "002_DXPAppServerRegistry", "logs", "AppRegistry.log"));
+            string log = File.ReadAllText(Path.Combine(TestsFolder(), "..", "DXPAppServerRegistry", "logs", "AppRegistry.log"));
             Assert.Contains("Webservice started", log);
             Assert.Contains(unknown, log);
         }
