@@ -150,7 +150,7 @@ namespace Melnotro.Installation
 
                 // Only the first 16 MB are searched, so a setup program larger than that is not
                 // supported.
-                int length = (int)Math.Min(stream.Length, (long)16777216); // 16 MB
+                int length = (int)Math.Min(stream.Length, 16777216); // 16 MB
 
                 byte[] buffer = new byte[length];
 
@@ -162,9 +162,9 @@ namespace Melnotro.Installation
 
                 // The last 32 bytes are skipped so that the CRC check at i+12 for 20 bytes never
                 // reads past the buffer.
-                int i = 0, l = buffer.Length - 32;
+                int i = 0, lastStart = buffer.Length - 32;
 
-                for (; i <= l; i++)
+                for (; i <= lastStart; i++)
                 {
                     bool signatureFound = false;
 
@@ -198,10 +198,10 @@ namespace Melnotro.Installation
                     }
                 }
 
-                // When nothing matches, i ends at l+1 and offset is reported as 0.
-                offset = i <= l ? i : 0;
+                // When nothing matches, i ends at lastStart+1 and offset is reported as 0.
+                offset = i <= lastStart ? i : 0;
 
-                return i <= l;
+                return i <= lastStart;
             }
         }
 

@@ -556,7 +556,7 @@ namespace Melnotro.Installation
 			XmlSerializer serializer = new XmlSerializer(typeof(InstallationSchema));
 			// The file is always read as UTF-8 regardless of its declared encoding. A missing file
 			// throws, and a document with the wrong root element throws InvalidOperationException.
-			using (var reader = (System.IO.TextReader) new System.IO.StreamReader(fileName, System.Text.Encoding.UTF8))
+			using (var reader = new System.IO.StreamReader(fileName, System.Text.Encoding.UTF8))
 				return serializer.Deserialize(reader) as InstallationSchema;
 			
 			#endregion
@@ -572,7 +572,7 @@ namespace Melnotro.Installation
 
 			XmlSerializer serializer = new XmlSerializer(typeof(InstallationSchema));
 			// An existing file is overwritten, not appended to.
-			using (var writer = (System.IO.TextWriter) new System.IO.StreamWriter(fileName, false, System.Text.Encoding.UTF8))
+			using (var writer = new System.IO.StreamWriter(fileName, false, System.Text.Encoding.UTF8))
 				serializer.Serialize(writer, this);
 
 			#endregion
@@ -712,8 +712,8 @@ namespace Melnotro.Installation
 				// Parameters are written as child elements in dictionary enumeration order, and
 				// platforms are always written after them. After a read, the platforms element is
 				// therefore moved to the end.
-				foreach (KeyValuePair<String, String> paramExpression in parameters)
-					writer.WriteElementString(paramExpression.Key, paramExpression.Value);
+				foreach (KeyValuePair<String, String> parameter in parameters)
+					writer.WriteElementString(parameter.Key, parameter.Value);
 				// Nothing is written when platforms is null or empty, so both cases read back as
 				// null.
 				new InstallationPlatformsSerializer {Platforms = platforms}.WriteXml(writer);
@@ -1231,17 +1231,17 @@ namespace Melnotro.Installation
 					// becomes "".
 					if (!reader.IsEmptyElement && reader.ReadToDescendant("platform"))
 					{
-						List<InstallationPlatform> plarforms = new List<InstallationPlatform>();
+						List<InstallationPlatform> platforms = new List<InstallationPlatform>();
 						do
 						{
 							String name = reader.GetAttribute("name");
 							String version = reader.GetAttribute("version");
 							if (!String.IsNullOrWhiteSpace(name))
-								plarforms.Add(new InstallationPlatform {Name = name, Version = version ?? ""});
+								platforms.Add(new InstallationPlatform {Name = name, Version = version ?? ""});
 						} while (reader.ReadToNextSibling("platform"));
 						// If every platform element has a blank name, the result is an empty array
 						// rather than null, and WriteXml then writes no platforms element.
-						Platforms = plarforms.ToArray();
+						Platforms = platforms.ToArray();
 					}
 					else
 						Platforms = null;
