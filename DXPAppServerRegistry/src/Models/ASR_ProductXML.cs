@@ -44,7 +44,7 @@ namespace DXPAppServerRegistry.Models
         /// </summary>
         public static implicit operator ASR_WriteProduct(ASR_ProductXML xmlModel)
         {
-            var product = new ASR_WriteProduct
+            return new ASR_WriteProduct
             {
                 Guid = xmlModel.Guid,
                 ProductLineGuid = xmlModel.ProductLineGuid,
@@ -55,7 +55,6 @@ namespace DXPAppServerRegistry.Models
                 PublisherGuid = xmlModel.PublisherGuid,
                 HRID = xmlModel.HRID
             };
-            return product;
         }
 
         public string Guid { get; set; }

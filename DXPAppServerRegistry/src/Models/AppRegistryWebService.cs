@@ -97,7 +97,7 @@ namespace DXPAppServerRegistry.Models
         {
             DXPAppServerRegistry.Controllers.AppRegistryManager appManager = GetAppManager(SessionID);
 
-            return (ASR_ProductVersionXML)appManager.GetProductLastVersion(ProductGUID, PlatformVersion, LicenseCode);
+            return appManager.GetProductLastVersion(ProductGUID, PlatformVersion, LicenseCode);
         }
 
         [WebMethod]
@@ -156,13 +156,13 @@ namespace DXPAppServerRegistry.Models
 		[WebMethod]
 		public ASR_ProductXML[] GetProducts(string SessionID, ASR_PlatformVersion PlatformVersions, string ProductLineGuid, string CategoryGuid, String LicenseCode)
 		{
-            int _TickCount = Environment.TickCount;
+            int startTickCount = Environment.TickCount;
 
 			DXPAppServerRegistry.Controllers.AppRegistryManager appManager = GetAppManager(SessionID);
-            int TickCount = _TickCount;
-            appManager.LogPerformanceData(ref TickCount, "Check session");
+            int stepTickCount = startTickCount;
+            appManager.LogPerformanceData(ref stepTickCount, "Check session");
             ASR_ProductXML[] Result = appManager.GetProducts(PlatformVersions, ProductLineGuid, CategoryGuid, LicenseCode).ConvertAll<ASR_ProductXML>(p => (ASR_ProductXML)p).ToArray();
-            appManager.LogPerformanceData(ref _TickCount, "Total", true);
+            appManager.LogPerformanceData(ref startTickCount, "Total", true);
 
             return Result;
         }
@@ -170,13 +170,13 @@ namespace DXPAppServerRegistry.Models
         [WebMethod]
         public ASR_ProductXML[] GetAvailableProducts(string SessionID, Int32 MelnotroUpdate)
         {
-            int _TickCount = Environment.TickCount;
+            int startTickCount = Environment.TickCount;
 
             DXPAppServerRegistry.Controllers.AppRegistryManager appManager = GetAppManager(SessionID);
-            int TickCount = _TickCount;
-            appManager.LogPerformanceData(ref TickCount, "Check session");
+            int stepTickCount = startTickCount;
+            appManager.LogPerformanceData(ref stepTickCount, "Check session");
             ASR_ProductXML[] Result = appManager.GetProducts(MelnotroUpdate).ConvertAll<ASR_ProductXML>(p => p.ToXMLWithPlatformVersion()).ToArray();
-            appManager.LogPerformanceData(ref _TickCount, "Total", true);
+            appManager.LogPerformanceData(ref startTickCount, "Total", true);
 
             return Result;
         }
@@ -349,16 +349,14 @@ namespace DXPAppServerRegistry.Models
         public ASR_ACLEntryXML[] GetSharing(string SessionID, string ObjectID)
         {
             DXPAppServerRegistry.Controllers.AppRegistryManager appManager = GetAppManager(SessionID);
-            ASR_ACLEntryXML[] result = appManager.GetSharing(ObjectID);
-            return result;
+            return appManager.GetSharing(ObjectID);
         }
 
         [WebMethod]
         public ASR_ACLEntryXML[] GetSharings(string SessionID, string[] ObjectIDs)
         {
             DXPAppServerRegistry.Controllers.AppRegistryManager appManager = GetAppManager(SessionID);
-            ASR_ACLEntryXML[] result = appManager.GetSharings(ObjectIDs);
-            return result;
+            return appManager.GetSharings(ObjectIDs);
         }
 
         [WebMethod]
