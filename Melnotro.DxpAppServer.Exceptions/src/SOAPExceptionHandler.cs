@@ -107,13 +107,13 @@ namespace Melnotro.DxpAppServer.Exceptions
             document.XmlResolver = null;
             document.Load(reader);
             XmlNamespaceManager _namespaceManager = new XmlNamespaceManager(document.NameTable);
-            Exception InnerException = ex;
+            Exception reportedException = ex;
             if (ex.InnerException != null)
             {
-                InnerException = ex.InnerException;
+                reportedException = ex.InnerException;
             }
 
-            logger.Error(InnerException);
+            logger.Error(reportedException);
 
             if (document.DocumentElement == null || String.IsNullOrEmpty(document.DocumentElement.NamespaceURI))
             {
@@ -122,10 +122,9 @@ namespace Melnotro.DxpAppServer.Exceptions
 
             _namespaceManager.AddNamespace("soap", document.DocumentElement.NamespaceURI);
 
-            var ns = document.DocumentElement.NamespaceURI;
-            var _soapenvNS = ns.TrimEnd('/');
+            var envelopeNamespace = document.DocumentElement.NamespaceURI.TrimEnd('/');
 
-            if (string.Equals(_soapenvNS, "http://schemas.xmlsoap.org/soap/envelope", System.StringComparison.InvariantCultureIgnoreCase))
+            if (string.Equals(envelopeNamespace, "http://schemas.xmlsoap.org/soap/envelope", System.StringComparison.InvariantCultureIgnoreCase))
             {
                 var _faultNode = document.SelectSingleNode("//soap:Fault", _namespaceManager);
                 var _faultStringNode = document.SelectSingleNode("//soap:Fault/faultstring", _namespaceManager);
@@ -145,7 +144,7 @@ namespace Melnotro.DxpAppServer.Exceptions
 
                 if (_faultStringNode != null)
                 {
-                    _faultStringNode.InnerText = InnerException.Message;
+                    _faultStringNode.InnerText = reportedException.Message;
                 }
 
                 if (_detailNode == null)
@@ -158,9 +157,9 @@ namespace Melnotro.DxpAppServer.Exceptions
                 var _errorMessage = document.CreateElement("ExceptionMessage");
                 var _errorStack = document.CreateElement("ExceptionStack");
 
-                _errorMessage.InnerText = InnerException.Message;
-                _errorStack.InnerText = InnerException.StackTrace;
-                _errorClass.InnerText = InnerException.GetType().Name;
+                _errorMessage.InnerText = reportedException.Message;
+                _errorStack.InnerText = reportedException.StackTrace;
+                _errorClass.InnerText = reportedException.GetType().Name;
 
                 _detailNode.AppendChild(_errorClass);
                 _detailNode.AppendChild(_errorMessage);
@@ -170,7 +169,7 @@ namespace Melnotro.DxpAppServer.Exceptions
                 document.Save(newStream);
 
             }
-            else if (string.Equals(_soapenvNS, "http://www.w3.org/2003/05/soap-envelope", System.StringComparison.InvariantCultureIgnoreCase))
+            else if (string.Equals(envelopeNamespace, "http://www.w3.org/2003/05/soap-envelope", System.StringComparison.InvariantCultureIgnoreCase))
             {
                 var _faultStringNode = document.SelectSingleNode("//soap:Text", _namespaceManager);
                 if (_faultStringNode == null)
@@ -178,7 +177,7 @@ namespace Melnotro.DxpAppServer.Exceptions
                     return;
                 }
 
-                _faultStringNode.InnerText = InnerException.Message;
+                _faultStringNode.InnerText = reportedException.Message;
 
                 newStream = new MemoryStream();
                 document.Save(newStream);

@@ -121,24 +121,24 @@ namespace DXPAppServerRegistry.IDSService
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2 = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3;
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler previousHandler;
                 do {
-                    PropertyChangedEvent3 = PropertyChangedEvent2;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChangedEvent3, value)));
-                    PropertyChangedEvent2 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent3);
+                    previousHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, updatedHandler, previousHandler);
                 }
-                    while ((object.ReferenceEquals(PropertyChangedEvent2, PropertyChangedEvent3) != true));
+                    while ((object.ReferenceEquals(currentHandler, previousHandler) != true));
             }
             remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2 = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3;
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler previousHandler;
                 do {
-                    PropertyChangedEvent3 = PropertyChangedEvent2;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChangedEvent3, value)));
-                    PropertyChangedEvent2 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent3);
+                    previousHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, updatedHandler, previousHandler);
                 }
-                    while ((object.ReferenceEquals(PropertyChangedEvent2, PropertyChangedEvent3) != true));
+                    while ((object.ReferenceEquals(currentHandler, previousHandler) != true));
             }
         }
         
@@ -198,24 +198,24 @@ namespace DXPAppServerRegistry.IDSService
         
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2 = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3;
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler previousHandler;
                 do {
-                    PropertyChangedEvent3 = PropertyChangedEvent2;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChangedEvent3, value)));
-                    PropertyChangedEvent2 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent3);
+                    previousHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, updatedHandler, previousHandler);
                 }
-                    while ((object.ReferenceEquals(PropertyChangedEvent2, PropertyChangedEvent3) != true));
+                    while ((object.ReferenceEquals(currentHandler, previousHandler) != true));
             }
             remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2 = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3;
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler previousHandler;
                 do {
-                    PropertyChangedEvent3 = PropertyChangedEvent2;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChangedEvent3, value)));
-                    PropertyChangedEvent2 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent3);
+                    previousHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, updatedHandler, previousHandler);
                 }
-                    while ((object.ReferenceEquals(PropertyChangedEvent2, PropertyChangedEvent3) != true));
+                    while ((object.ReferenceEquals(currentHandler, previousHandler) != true));
             }
         }
         
@@ -414,24 +414,24 @@ namespace DXPAppServerRegistry.IDSService
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged {
             add {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2 = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3;
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler previousHandler;
                 do {
-                    PropertyChangedEvent3 = PropertyChangedEvent2;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(PropertyChangedEvent3, value)));
-                    PropertyChangedEvent2 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent3);
+                    previousHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Combine(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, updatedHandler, previousHandler);
                 }
-                    while ((object.ReferenceEquals(PropertyChangedEvent2, PropertyChangedEvent3) != true));
+                    while ((object.ReferenceEquals(currentHandler, previousHandler) != true));
             }
             remove {
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent2 = this.PropertyChangedEvent;
-                System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent3;
+                System.ComponentModel.PropertyChangedEventHandler currentHandler = this.PropertyChangedEvent;
+                System.ComponentModel.PropertyChangedEventHandler previousHandler;
                 do {
-                    PropertyChangedEvent3 = PropertyChangedEvent2;
-                    System.ComponentModel.PropertyChangedEventHandler PropertyChangedEvent4 = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(PropertyChangedEvent3, value)));
-                    PropertyChangedEvent2 = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, PropertyChangedEvent4, PropertyChangedEvent3);
+                    previousHandler = currentHandler;
+                    System.ComponentModel.PropertyChangedEventHandler updatedHandler = ((System.ComponentModel.PropertyChangedEventHandler)(System.Delegate.Remove(previousHandler, value)));
+                    currentHandler = System.Threading.Interlocked.CompareExchange(ref this.PropertyChangedEvent, updatedHandler, previousHandler);
                 }
-                    while ((object.ReferenceEquals(PropertyChangedEvent2, PropertyChangedEvent3) != true));
+                    while ((object.ReferenceEquals(currentHandler, previousHandler) != true));
             }
         }
         
