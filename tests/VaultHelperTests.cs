@@ -36,7 +36,7 @@ namespace Backend.Tests
         public VaultHelperTests()
         {
             // As AppRegistryManager does: sign in, validate the session, open the vault on it.
-            var ids = new IDSClient(new Uri(config.IndetityServiceUrl));
+            var ids = new IDSClient(new Uri(config.IdentityServiceUrl));
             session = ids.ValidateSession(ids.Login("admin", "admin", false).SessionId, "").SessionId;
             helper = new VaultHelper(session, config.VaultServiceUrl, "//" + WebSiteHost);
         }

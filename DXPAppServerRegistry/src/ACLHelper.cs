@@ -15,7 +15,7 @@ namespace DXPAppServerRegistry
         /// </summary>
         public static TACLEntry ToVaultACL(this ASR_ACLEntryXML ASREntry)
         {
-            TACLEntry vaultEntry = new TACLEntry
+            return new TACLEntry
             {
                 ObjectID = ASREntry.ObjectID,
                 UserScopeMode = (TACLUserScopeMode)ASREntry.UserScopeMode,
@@ -23,8 +23,6 @@ namespace DXPAppServerRegistry
                 AllowPermissions = ASREntry.AllowPermissions,
                 Allowed = true
             };
-
-            return vaultEntry;
         }
         /// <summary>
         /// Allowed is not carried back, so the XML form keeps only allow entries. Other fields map
@@ -32,15 +30,13 @@ namespace DXPAppServerRegistry
         /// </summary>
         public static ASR_ACLEntryXML ToXMLACL(this TACLEntry vaultEntry)
         {
-            ASR_ACLEntryXML ASREntry = new ASR_ACLEntryXML
+            return new ASR_ACLEntryXML
             {
                 ObjectID = vaultEntry.ObjectID,
                 UserScopeMode = (ASR_ACLUserScopeMode)vaultEntry.UserScopeMode,
                 UserScope = vaultEntry.UserScope,
                 AllowPermissions = vaultEntry.AllowPermissions,
             };
-
-            return ASREntry;
 
         }
     }

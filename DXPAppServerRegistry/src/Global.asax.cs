@@ -14,7 +14,7 @@ namespace DXPAppServerRegistry
         {
             RouteConfig.RegisterRoutes(RouteTable.Routes);
             NLogHelper.ConfigurateLogger("AppRegistry");
-            NLogHelper.Info("Webservice started", new object[0]);
+            NLogHelper.Info("Webservice started");
             ServicePointManager.Expect100Continue = false;
             Database.SetInitializer<Entities>(null);
         }
@@ -34,7 +34,7 @@ namespace DXPAppServerRegistry
 
         protected void Application_End(object sender, EventArgs e)
         {
-            NLogHelper.Info("Webservice stopped", new object[0]);
+            NLogHelper.Info("Webservice stopped");
         }
     }
 }

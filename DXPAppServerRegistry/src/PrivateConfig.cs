@@ -20,7 +20,7 @@ namespace DXPAppServerRegistry
         private string dbPassword = "";
         private string dbName = "";
         private string webServiceUrl = "";
-        private string indetityServiceUrl = "";
+        private string identityServiceUrl = "";
         private string vaultServiceUrl = "";
         private string vaultInstallServiceUrl = "";
         private string edsServiceUrl = "";
@@ -85,11 +85,11 @@ namespace DXPAppServerRegistry
             }
         }
 
-        public string IndetityServiceUrl
+        public string IdentityServiceUrl
         {
             get
             {
-                return indetityServiceUrl;
+                return identityServiceUrl;
             }
         }
 
@@ -163,7 +163,7 @@ namespace DXPAppServerRegistry
             // WebsiteDomain and the admin credentials come from the General section, not from
             // Services or DataSource.
             webServiceUrl = data[generalSection]["WebsiteDomain"];
-            indetityServiceUrl = data[servicesSection]["IdentityServiceURL"];
+            identityServiceUrl = data[servicesSection]["IdentityServiceURL"];
             vaultServiceUrl = data[servicesSection]["VaultServiceURL"];
             vaultInstallServiceUrl = data[servicesSection]["VaultInstallServiceURL"];
             edsServiceUrl = data[servicesSection]["EDSServiceUrl"];

@@ -10,15 +10,14 @@ namespace DXPAppServerRegistry
         /// </summary>
         public static string VersionToString(long value)
         {
-            var new_buildno = (int)(value / 281474976710655);
+            var major = (int)(value / 281474976710655);
             value = value % 281474976710655;
-            var major = (int)(value / 4294967295);
+            var minor = (int)(value / 4294967295);
             value = value % 4294967295;
-            var minor = (int)(value / 65535);
+            var build = (int)(value / 65535);
             var revision = (int)(value % 65535);
 
-            var v = new System.Version(new_buildno, major, minor, revision);
-            return v.ToString();
+            return new System.Version(major, minor, build, revision).ToString();
         }
 
         public static Int64 VersionToInt64(string value)

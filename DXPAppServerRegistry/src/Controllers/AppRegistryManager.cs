@@ -191,7 +191,7 @@ namespace DXPAppServerRegistry.Controllers
 
             DBConfiguration = new DBConfig(config.DbLocation, config.DbType, config.DbName, config.DbFilePath,
                     config.DbUserName, config.DbPassword);
-            ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IndetityServiceUrl));
+            ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IdentityServiceUrl));
 
             IDS_LoginResult loginResult = (IDS_LoginResult)ids.ValidateSession(session, "");
             sessionId = loginResult.SessionId;
@@ -208,7 +208,7 @@ namespace DXPAppServerRegistry.Controllers
 
             DBConfiguration = new DBConfig(config.DbLocation, config.DbType, config.DbName, config.DbFilePath,
                     config.DbUserName, config.DbPassword);
-            ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IndetityServiceUrl));
+            ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IdentityServiceUrl));
 
             IDS_LoginResult loginResult = (IDS_LoginResult)ids.Login(userName, password, secureLogin);
             sessionId = loginResult.SessionId;
@@ -220,7 +220,7 @@ namespace DXPAppServerRegistry.Controllers
 
             DBConfiguration = new DBConfig(config.DbLocation, config.DbType, config.DbName, config.DbFilePath,
                     config.DbUserName, config.DbPassword);
-            ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IndetityServiceUrl));
+            ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IdentityServiceUrl));
 
             user = null;
 

@@ -35,7 +35,7 @@ namespace DXPAppServerRegistry.Controllers
         /// the root folder attributes, no later helper in the same process sets them again. It is
         /// read and written without a lock.
         /// </summary>
-        private static bool isRootAttributeSetted;
+        private static bool isRootAttributeSet;
 
         private VaultClient vaultClient;
         private string webServiceUrl = "";
@@ -163,11 +163,11 @@ namespace DXPAppServerRegistry.Controllers
 
             // Runs once per process, after the folder exists. It makes sure the two root folders
             // and their direct children carry the system bit.
-            if (!isRootAttributeSetted)
+            if (!isRootAttributeSet)
             {
                 SetSystemAttribute("MelnotroDXPExtensions");
                 SetSystemAttribute("Installation");
-                isRootAttributeSetted = true;
+                isRootAttributeSet = true;
             }
             return folder;
         }
@@ -199,14 +199,14 @@ namespace DXPAppServerRegistry.Controllers
         /// </summary>
         private VaultItem CreateItem(string HRID, string folderGUID, string contentType, VaultRevisionNamingScheme revisionNamingScheme)
         {
-            VaultLifeCycleDefinitionList ExtensionLifecycleFounds = vaultClient.GetLifeCycleDefinitions("HRID = 'Extension Lifecycle'", null);
-            if (ExtensionLifecycleFounds.Count == 0)
+            VaultLifeCycleDefinitionList ExtensionLifecycles = vaultClient.GetLifeCycleDefinitions("HRID = 'Extension Lifecycle'", null);
+            if (ExtensionLifecycles.Count == 0)
             {
                 throw new Exception("Extension lifecycle definition is not found in the Vault");
             }
 
             VaultItem ProductItem = new VaultItem(HRID, contentType, folderGUID,
-                                                ExtensionLifecycleFounds.First().GUID, revisionNamingScheme.GUID);
+                                                ExtensionLifecycles.First().GUID, revisionNamingScheme.GUID);
             ProductItem.SharingControl = cItemOnlySharing;
 
             return ProductItem;
@@ -483,7 +483,7 @@ namespace DXPAppServerRegistry.Controllers
             // the change.
             VaultClient vc = adminVaultClient == null ? vaultClient : adminVaultClient;
 
-            bool ACLSet = vc.SetACLEntriesList(objectType, false, ACLEntriesToAdd, false, 1, false, false, out task);
+            bool ACLSet = vc.SetACLEntriesList(objectType, false, ACLEntriesToAdd, false, cItemOnlySharing, false, false, out task);
 
             if (!ACLSet)
             {
@@ -527,7 +527,7 @@ namespace DXPAppServerRegistry.Controllers
             {
                 VaultClient vc = adminVaultClient == null ? vaultClient : adminVaultClient;
 
-                bool ACLSet = vc.SetACLEntriesList(objectType, false, ACLEntriesToDelete, false, 1, false, false, out task);
+                bool ACLSet = vc.SetACLEntriesList(objectType, false, ACLEntriesToDelete, false, cItemOnlySharing, false, false, out task);
 
                 if (!ACLSet)
                 {
@@ -770,9 +770,9 @@ namespace DXPAppServerRegistry.Controllers
             Request.ServicePoint.Expect100Continue = false;
             Request.ContentLength = Binary.Length;
 
-            using (Stream S = Request.GetRequestStream())
+            using (Stream requestStream = Request.GetRequestStream())
             {
-                Binary.CopyTo(S);
+                Binary.CopyTo(requestStream);
             }
             // GetResponse throws a WebException for error status codes, so the else branch below
             // only sees non-error, non-OK codes, and closes the response before throwing.
@@ -781,10 +781,10 @@ namespace DXPAppServerRegistry.Controllers
             string Result = "";
             if (Response.StatusCode == HttpStatusCode.OK)
             {
-                using (Stream S = Response.GetResponseStream())
+                using (Stream responseStream = Response.GetResponseStream())
                 {
-                    StreamReader R = new StreamReader(S);
-                    Result = R.ReadToEnd();
+                    StreamReader reader = new StreamReader(responseStream);
+                    Result = reader.ReadToEnd();
                 }
             }
             else
@@ -907,13 +907,13 @@ namespace DXPAppServerRegistry.Controllers
 
         public List<ASR_StateXML> GetLifecycleStates()
         {
-            VaultLifeCycleDefinitionList ExtensionLifecycleFounds = vaultClient.GetLifeCycleDefinitions("HRID = 'Extension Lifecycle'", null);
-            if (ExtensionLifecycleFounds.Count == 0)
+            VaultLifeCycleDefinitionList ExtensionLifecycles = vaultClient.GetLifeCycleDefinitions("HRID = 'Extension Lifecycle'", null);
+            if (ExtensionLifecycles.Count == 0)
             {
                 throw new Exception("Extension lifecycle definition is not found in the Vault");
             }
 
-            VaultLifeCycleStateList LifecycleStates = vaultClient.GetLifeCycleStates(string.Format("LifeCycleDefinitionGUID = '{0}'", ExtensionLifecycleFounds.First().GUID), null);
+            VaultLifeCycleStateList LifecycleStates = vaultClient.GetLifeCycleStates(string.Format("LifeCycleDefinitionGUID = '{0}'", ExtensionLifecycles.First().GUID), null);
             var Result = new List<ASR_StateXML>();
             foreach (Melnotro.Sdk.DxpAppServer.VaultLifeCycleState State in LifecycleStates)
             {
@@ -954,8 +954,7 @@ namespace DXPAppServerRegistry.Controllers
 
         public void VersionStateTransit(string revisionGuid, string transitionGuid)
         {
-            VaultLifeCycleStateChange stateChange = new VaultLifeCycleStateChange(revisionGuid, transitionGuid);
-            vaultClient.AddLifeCycleStateChange(stateChange);
+            vaultClient.AddLifeCycleStateChange(new VaultLifeCycleStateChange(revisionGuid, transitionGuid));
         }
 
         /// <summary>
@@ -964,8 +963,7 @@ namespace DXPAppServerRegistry.Controllers
         /// </summary>
         public void VersionStateTransit(string revisionGuid, string transitionGuid, VaultClient adminVaultClient)
         {
-            VaultLifeCycleStateChange stateChange = new VaultLifeCycleStateChange(revisionGuid, transitionGuid);
-            adminVaultClient.AddLifeCycleStateChange(stateChange);
+            adminVaultClient.AddLifeCycleStateChange(new VaultLifeCycleStateChange(revisionGuid, transitionGuid));
         }
 
         /// <summary>
@@ -978,7 +976,7 @@ namespace DXPAppServerRegistry.Controllers
                 throw new Exception("Invalid Admin username or password");
 
             VaultClient AdminVaultClient = new VaultClient(AppsServerConfigWrapper.Instance.VaultInstallServiceUrl);
-            IDSClient idsClient = new IDSClient(new Uri(AppsServerConfigWrapper.Instance.IndetityServiceUrl));
+            IDSClient idsClient = new IDSClient(new Uri(AppsServerConfigWrapper.Instance.IdentityServiceUrl));
             idsClient.Login(adminUserName, adminPassword);
             AdminVaultClient.Login(idsClient.SessionID);
 
