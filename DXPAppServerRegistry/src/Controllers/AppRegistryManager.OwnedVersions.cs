@@ -18,8 +18,6 @@ namespace DXPAppServerRegistry.Controllers
 
         {
 
-            IQueryable<ASR_ProductVersion> res;
-
             if (OwnedProductGuids.Count > 0)
             {
                 // Get trustees
@@ -27,19 +25,17 @@ namespace DXPAppServerRegistry.Controllers
 
 
 
-                var pVersions = DataEntities.TBL_ProductVersions;
-                var pACL = DataEntities.TBL_ProductsACL;
                 // The anonymous join keys must match in member names and types, so the version
                 // side fixes Active and Mine to true and only ACL rows with positive rights held
                 // by one of the caller's trustees pair up.
-                var ownedProductsEntry = pVersions.Join(pACL,
+                var ownedProductsEntry = DataEntities.TBL_ProductVersions.Join(DataEntities.TBL_ProductsACL,
                                                        version => new { Object = version.RevisionGuid, Active = true, Mine = true },
                                                        ACL => new { Object = ACL.ObjectGuid, Active = ACL.AccessRights > 0, Mine = trusteeGuids.Contains(ACL.TrusteeGuid) },
                                                        (version, ACL) => new { version, ACL });
 
                 // A non-update version passes when each platform bound it sets is met; a zero on
                 // either side switches that bound off.
-                var varOwnedProductsversions =
+                var ownedVersionEntries =
                 ownedProductsEntry.Where(entry => entry.version.Active == 1 &&
                           ((entry.version.MelnotroUpdate == 0 &&
                           (entry.version.pDXP == 0 || entry.version.pDXP <= platformVersion.pDXP || platformVersion.pDXP == 0) &&
@@ -56,8 +52,7 @@ namespace DXPAppServerRegistry.Controllers
 
                 // A version granted through several trustees joins once per ACL row, so it can be
                 // added more than once.
-                res = varOwnedProductsversions.Select(entry => entry.version);
-                ProductVersions.AddRange( res.ToList());
+                ProductVersions.AddRange(ownedVersionEntries.Select(entry => entry.version).ToList());
             }
         }
 

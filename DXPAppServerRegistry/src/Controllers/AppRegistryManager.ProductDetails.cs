@@ -37,13 +37,13 @@ namespace DXPAppServerRegistry.Controllers
             // matching version row is found below.
             vaultHelper.DeleteItemRevisionByGuid(versionGUID);
 
-            ASR_ProductVersion p = DataEntities.TBL_ProductVersions.FirstOrDefault(a => a.Guid == versionGUID);
+            ASR_ProductVersion version = DataEntities.TBL_ProductVersions.FirstOrDefault(a => a.Guid == versionGUID);
 
-            if (p != null)
+            if (version != null)
             {
-                var prod = DataEntities.TBL_WriteProducts.FirstOrDefault(pr => pr.Guid == p.ProductGuid);
+                var prod = DataEntities.TBL_WriteProducts.FirstOrDefault(pr => pr.Guid == version.ProductGuid);
 
-                DataEntities.TBL_ProductVersions.Remove(p);
+                DataEntities.TBL_ProductVersions.Remove(version);
 
                 // Resources of the version are removed in the same unit of work, so one
                 // SaveChanges drops the version, its resources and, if orphaned, the product
@@ -173,15 +173,15 @@ namespace DXPAppServerRegistry.Controllers
                 throw new Exception(ErrorMessages.EmptyIdentifierError("ProductGUID"));
 
             // Guids are matched upper-case, so callers may pass any case.
-            List<ASR_Product> p = (from products in DataEntities.TBL_Products where products.Guid == productGuid.ToUpper() && products.Active == 1 select products).ToList();
+            List<ASR_Product> productList = (from products in DataEntities.TBL_Products where products.Guid == productGuid.ToUpper() && products.Active == 1 select products).ToList();
 
             //remove products that require subscription for this user, if we have it
             if (string.IsNullOrEmpty(licenseCode))
-                RemoveSubscriptionRequiredProducts(p);
+                RemoveSubscriptionRequiredProducts(productList);
             else
-                RemoveSubscriptionRequiredProducts(p, licenseCode);
+                RemoveSubscriptionRequiredProducts(productList, licenseCode);
             
-            ASR_Product product = p.FirstOrDefault();
+            ASR_Product product = productList.FirstOrDefault();
             if (product == null)
                 return null;
 
@@ -191,30 +191,30 @@ namespace DXPAppServerRegistry.Controllers
                 platformVersion = new ASR_PlatformVersion();
 
             // get product's versions for required platform only
-            GetVersions(platformVersion, DataEntities, p, product.ProductLineGuid);
+            GetVersions(platformVersion, DataEntities, productList, product.ProductLineGuid);
 
             // get product's versions for required platform only, w/o hidden versions (if no own product)
             onlyLastVersion = product.OwnProduct || IsMelnotroTester() ? false : onlyLastVersion;
             
             // remove hidden and removed versions
-            FilterRemovedOrHiddenOrOldProducts(p, onlyLastVersion);
+            FilterRemovedOrHiddenOrOldProducts(productList, onlyLastVersion);
 
             //если запрос только для последней серии. 
             if (onlyLastVersion)
             {
                 // set products' urls
-                vaultHelper.SetProductsVersionsURLs(p);
+                vaultHelper.SetProductsVersionsURLs(productList);
 
                 // check products current version url tied up with platform version filter
-                FilterEmptyURL(p);
+                FilterEmptyURL(productList);
             }
             else
             {
                 // remove products without versions
-                p.RemoveAll(each => each.Versions.Count == 0);
+                productList.RemoveAll(each => each.Versions.Count == 0);
             }
 
-            if (p.Count == 0)
+            if (productList.Count == 0)
                 return null;
 
             #region product resources
@@ -228,7 +228,7 @@ namespace DXPAppServerRegistry.Controllers
 
             // URLs are set on the whole list, which at this point holds at most the one product
             // returned.
-            vaultHelper.SetProductsResourcesURLs(p);
+            vaultHelper.SetProductsResourcesURLs(productList);
 
             return product;
         }
@@ -236,9 +236,7 @@ namespace DXPAppServerRegistry.Controllers
         public ASR_Product GetProduct(string productGuid, ASR_PlatformVersion platformVersion, bool onlyLastVersion, string licenseCode)
         {
             Entities DataEntities = DBConfiguration.CreateNewEntities();
-            var product = GetProduct(productGuid, DataEntities, platformVersion, onlyLastVersion, licenseCode);
-
-            return product;
+            return GetProduct(productGuid, DataEntities, platformVersion, onlyLastVersion, licenseCode);
         }
 
         public List<ASR_ProductVersion> GetProductVersions(string productGUID, ASR_PlatformVersion platformVersion, bool onlyLastVersion, string licenseCode)
@@ -249,10 +247,10 @@ namespace DXPAppServerRegistry.Controllers
 
             #endregion
 
-            ASR_Product p = GetProduct(productGUID, platformVersion, onlyLastVersion, licenseCode);
-            if (p != null)
+            ASR_Product product = GetProduct(productGUID, platformVersion, onlyLastVersion, licenseCode);
+            if (product != null)
             {
-                return p.Versions;
+                return product.Versions;
             }
             return new List<ASR_ProductVersion>();
         }
@@ -272,13 +270,13 @@ namespace DXPAppServerRegistry.Controllers
 
             // onlyLastVersion is passed as true, but GetProduct resets it to false for own
             // products and testers, so more than one version can come back and the last is taken.
-            ASR_Product p = GetProduct(productGUID, DataEntities, platformVersion, true, licenseCode);
+            ASR_Product product = GetProduct(productGUID, DataEntities, platformVersion, true, licenseCode);
 
-            if (p != null)
+            if (product != null)
             {
                 #region product versions
 
-                ASR_ProductVersion v = p.Versions.LastOrDefault();
+                ASR_ProductVersion v = product.Versions.LastOrDefault();
 
                 if (v == null)
                     return null;
@@ -286,7 +284,7 @@ namespace DXPAppServerRegistry.Controllers
                 // URLs are filled only when the filtering path inside GetProduct did not already
                 // set them.
                 if (string.IsNullOrWhiteSpace(v.URL))
-                    vaultHelper.SetVersionsURLs(p.Versions);
+                    vaultHelper.SetVersionsURLs(product.Versions);
 
                 // Resources are fetched and given URLs only when none are loaded on the version;
                 // the fetched list is not attached to v.
@@ -327,8 +325,8 @@ namespace DXPAppServerRegistry.Controllers
             if (vaultHelper == null)
             {
                 var adminVaultClient = VaultHelper.GetAdminVaultClient(MelnotroConfigurationManager.AppSettings["IdsAdminUserName"], MelnotroConfigurationManager.AppSettings["IdsAdminPassword"]);
-                var miip = config.WebServiceUrl;
-                var hostname = "//" + miip.Substring(0, miip.IndexOf(":") >= 0 ? miip.IndexOf(":") : miip.Length);
+                var serverAddress = config.WebServiceUrl;
+                var hostname = "//" + serverAddress.Substring(0, serverAddress.IndexOf(":") >= 0 ? serverAddress.IndexOf(":") : serverAddress.Length);
                 vaultHelper = new VaultHelper(adminVaultClient.SessionID, config.VaultInstallServiceUrl, hostname);
             }
 

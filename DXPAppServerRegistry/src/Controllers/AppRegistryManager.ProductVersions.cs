@@ -64,7 +64,7 @@ namespace DXPAppServerRegistry.Controllers
             prevCounter = TickCount;
         }
 
-        private void SetUpdateTracking(string Version, string ProductLineGUID, Entities DataEntities, string Action, string ExtensionGuid="6AB55CE0-DDBE-4A45-BF24-52BE316C5ECE", string ExtensionName="Melnotro Designer", string PublisherGUID="639FDAE2-AD32-4BD1-AD14-55C9A6F75617")
+        private void SetUpdateTracking(string Version, string ProductLineGUID, Entities DataEntities, string Action, string ExtensionGuid=AppRegistryProducts.cMelnotroDesignerGuid, string ExtensionName=AppRegistryProducts.cMelnotroDesignerName, string PublisherGUID=MelnotroAccountConstants.cMelnotroAccountGuid)
         {   
         }
 
@@ -85,8 +85,8 @@ namespace DXPAppServerRegistry.Controllers
             if (platformVersion.pProduct > 0 && !String.IsNullOrEmpty(ProductLineGUID))
             {
                 SetUpdateTracking(VersionHelper.VersionToString(platformVersion.pProduct), ProductLineGUID,
-                    DataEntities, "installed", "6AB55CE0-DDBE-4A45-BF24-52BE316C5ECE", "Melnotro Designer",
-                    "639FDAE2-AD32-4BD1-AD14-55C9A6F75617");
+                    DataEntities, "installed", AppRegistryProducts.cMelnotroDesignerGuid, AppRegistryProducts.cMelnotroDesignerName,
+                    MelnotroAccountConstants.cMelnotroAccountGuid);
             }
         }
 

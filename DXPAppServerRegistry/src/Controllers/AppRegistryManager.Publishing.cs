@@ -295,9 +295,7 @@ namespace DXPAppServerRegistry.Controllers
 
             var db = DBConfiguration.CreateNewEntities();
 
-            var ProductMaps = db.TBL_ProductMaps.Where(P => P.LIC_ProductGuid == LIC_ProductGUID && P.Active == 1);
-
-            return ProductMaps.ToList();
+            return db.TBL_ProductMaps.Where(P => P.LIC_ProductGuid == LIC_ProductGUID && P.Active == 1).ToList();
         }
 
         public List<LIC_ProductMap> GetLIC_ProductMapsForExtension(string productGuid)
@@ -310,9 +308,7 @@ namespace DXPAppServerRegistry.Controllers
                 throw new Exception(ErrorMessages.AdminPrivilegesRequired());
             }
 
-            var ProductMaps = db.TBL_ProductMaps.Where(P => P.ProductGuid == productGuid && P.Active == 1);
-
-            return ProductMaps.ToList();
+            return db.TBL_ProductMaps.Where(P => P.ProductGuid == productGuid && P.Active == 1).ToList();
         }
 
 
@@ -330,9 +326,7 @@ namespace DXPAppServerRegistry.Controllers
 
             // The Contains over the array is translated by Entity Framework into an IN list; an
             // empty array yields an empty result.
-            var ProductMaps = db.TBL_ProductMaps.Where(P => productGuids.Contains(P.ProductGuid) && P.Active == 1);
-
-            return ProductMaps.ToList();
+            return db.TBL_ProductMaps.Where(P => productGuids.Contains(P.ProductGuid) && P.Active == 1).ToList();
         }
 
         // Product Sharing Methods
@@ -409,8 +403,7 @@ namespace DXPAppServerRegistry.Controllers
             logger.Debug("GetCategories");
             var db = DBConfiguration.CreateNewEntities();
 
-            List<ASR_Category> categories = db.TBL_Categories.Where(category => category.Active == 1).ToList();
-            return categories;
+            return db.TBL_Categories.Where(category => category.Active == 1).ToList();
         }
 
         /// <summary>

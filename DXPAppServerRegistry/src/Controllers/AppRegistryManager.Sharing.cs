@@ -23,7 +23,7 @@ namespace DXPAppServerRegistry.Controllers
         /// </summary>
         void ProcessMelnotroUpdateLinksACL(bool ToDelete, ASR_Product Product, ASR_ACLEntryXML[] ACLEntries, ASR_ProductVersion Version = null)
         {
-            var Update_forms = new List<ASR_ProductVersion>();
+            var updateForms = new List<ASR_ProductVersion>();
 
             if (Product == null)
             {
@@ -32,7 +32,7 @@ namespace DXPAppServerRegistry.Controllers
 
             // Only products in this one category carry linked item revisions, so every other
             // product leaves here with nothing done in the vault.
-            if (Product.CategoryGuid != "F49AE1B2-2405-11E3-A4F8-12313D23EDD3")
+            if (Product.CategoryGuid != AppRegistryCategories.cMelnotroUpdates)
             {
                 return;
             }
@@ -46,21 +46,21 @@ namespace DXPAppServerRegistry.Controllers
                 var ActiveVersions = (from Versions in Entities.TBL_ProductVersions
                                 where Versions.Active == 1 && Versions.ProductGuid == Product.Guid
                                 select Versions);
-                Update_forms.AddRange(ActiveVersions);
+                updateForms.AddRange(ActiveVersions);
             } else
             {
-                Update_forms.Add(Version);
+                updateForms.Add(Version);
             }
 
             var RevisionGuids = new List<string>();
 
-            foreach (var Update_form in Update_forms)
+            foreach (var updateForm in updateForms)
             {
                 // Only versions flagged as update forms contribute revisions. If none are flagged,
                 // nothing further happens.
-                if (Update_form.MelnotroUpdate == 1)
+                if (updateForm.MelnotroUpdate == 1)
                 {
-                    RevisionGuids.Add(Update_form.RevisionGuid);
+                    RevisionGuids.Add(updateForm.RevisionGuid);
                 }
             }
   
@@ -71,9 +71,9 @@ namespace DXPAppServerRegistry.Controllers
                 var ItemRevisionLinks = vaultHelper.GetItemRevisionLinks(RevisionGuids);
                 var ChildItemRevisionGUIDS = new List<string>();
 
-                foreach (var melnotro_ItemRevisionLink in ItemRevisionLinks)
+                foreach (var itemRevisionLink in ItemRevisionLinks)
                 {
-                    ChildItemRevisionGUIDS.Add(melnotro_ItemRevisionLink.ChildItemRevisionGUID);
+                    ChildItemRevisionGUIDS.Add(itemRevisionLink.ChildItemRevisionGUID);
                 }
 
                 if (ChildItemRevisionGUIDS.Count > 0)
@@ -105,12 +105,12 @@ namespace DXPAppServerRegistry.Controllers
         /// </summary>
         void ProcessMelnotroUpdateLinksACL(bool ToDelete, ASR_Product Product, string trusteeGuid, ASR_ACLUserScopeMode userScopeMode, int accessRights = 1, ASR_ProductVersion Version = null)
         {
-            var ASR_NewACLEntry = new ASR_ACLEntryXML();
-            ASR_NewACLEntry.AllowPermissions = accessRights;
-            ASR_NewACLEntry.UserScope = trusteeGuid;            
-            ASR_NewACLEntry.UserScopeMode = userScopeMode;
+            var newACLEntry = new ASR_ACLEntryXML();
+            newACLEntry.AllowPermissions = accessRights;
+            newACLEntry.UserScope = trusteeGuid;            
+            newACLEntry.UserScopeMode = userScopeMode;
 
-            ProcessMelnotroUpdateLinksACL(ToDelete, Product, new ASR_ACLEntryXML[] { ASR_NewACLEntry }, Version);
+            ProcessMelnotroUpdateLinksACL(ToDelete, Product, new ASR_ACLEntryXML[] { newACLEntry }, Version);
         }
 
         public void AddSharing(ASR_ACLEntryXML[] ACLEntries)
@@ -189,8 +189,8 @@ namespace DXPAppServerRegistry.Controllers
             logger.Debug("DeleteSharing: objectID = {0}", objectID);
 
             Entities Entities = DBConfiguration.CreateNewEntities();
-            var Product = (from Products in Entities.TBL_Products where Products.Active == 1 && Products.ItemGuid.ToUpper() == objectID.ToUpper() select Products);
-            var _Product = Product.FirstOrDefault();
+            var ActiveProducts = (from Products in Entities.TBL_Products where Products.Active == 1 && Products.ItemGuid.ToUpper() == objectID.ToUpper() select Products);
+            var _Product = ActiveProducts.FirstOrDefault();
             if (_Product == null)
             {
                 throw new Exception(String.Format("Failed to get product by ObjectID {0}", objectID));
@@ -240,8 +240,7 @@ namespace DXPAppServerRegistry.Controllers
 
             // Reads the permissions live from the vault. GetSharings below reads the locally
             // stored copies instead.
-            var res = vaultHelper.GetObjectACL(objectId);
-            return res.ConvertAll(p => p.ToXMLACL()).ToArray();
+            return vaultHelper.GetObjectACL(objectId).ConvertAll(p => p.ToXMLACL()).ToArray();
         }
 
         /// <summary>
@@ -256,11 +255,11 @@ namespace DXPAppServerRegistry.Controllers
             var db = DBConfiguration.CreateNewEntities();
             // Object ids match only by exact string equality here. An empty array returns an empty
             // result.
-            var Product = from ProductsACL in db.TBL_ProductsACL
+            var aclRows = from ProductsACL in db.TBL_ProductsACL
                           where objectIds.Contains(ProductsACL.ObjectGuid)
                           select ProductsACL;
 
-            return Product.ToList().ConvertAll(p => (ASR_ACLEntryXML) p).ToArray();
+            return aclRows.ToList().ConvertAll(p => (ASR_ACLEntryXML) p).ToArray();
         }
 
         /// <summary>

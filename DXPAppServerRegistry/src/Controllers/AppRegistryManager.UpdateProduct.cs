@@ -81,12 +81,12 @@ namespace DXPAppServerRegistry.Controllers
             {
                 var adminClient = VaultHelper.GetAdminVaultClient(MelnotroConfigurationManager.AppSettings["IdsAdminUserName"],
                         MelnotroConfigurationManager.AppSettings["IdsAdminPassword"]);
-                var vaultLicensingService = config.WebServiceUrl;
+                var serverAddress = config.WebServiceUrl;
                 // Keeps only the part of the web service URL before the first colon and prefixes
                 // it with "//". For example, "host:8080/svc" becomes "//host", and a value without
                 // a colon is kept whole.
-                vaultLicensingService = "//" + vaultLicensingService.Substring(0, vaultLicensingService.IndexOf(":") >= 0 ? vaultLicensingService.IndexOf(":") : vaultLicensingService.Length);
-                this.vaultHelper = new VaultHelper(adminClient.SessionID, config.VaultInstallServiceUrl, vaultLicensingService);
+                serverAddress = "//" + serverAddress.Substring(0, serverAddress.IndexOf(":") >= 0 ? serverAddress.IndexOf(":") : serverAddress.Length);
+                this.vaultHelper = new VaultHelper(adminClient.SessionID, config.VaultInstallServiceUrl, serverAddress);
             }
             FilterProductVersionsByLifecycleAndBreak(product, BreakVersion == null ? (long?)null : BreakVersion.Version);
 
@@ -146,8 +146,8 @@ namespace DXPAppServerRegistry.Controllers
 
                 product.Versions.RemoveAll(v =>
                 {
-                    if (v.LifeCycleStateGuid != "B4D29A9A-68F9-4531-9899-33186E4F21B3"
-                        && v.LifeCycleStateGuid != "D4D29A91-68C9-4531-9899-33184E4F21B0")
+                    if (v.LifeCycleStateGuid != VaultHelper.cPublicStateGUID
+                        && v.LifeCycleStateGuid != VaultHelper.cBetaStateGUID)
                     {
                         // In development mode, a version outside the two listed lifecycle states
                         // is removed unless it is the newest version below the break. With
@@ -166,8 +166,8 @@ namespace DXPAppServerRegistry.Controllers
             {
                 product.Versions.RemoveAll(v =>
                 {
-                    return v.LifeCycleStateGuid != "B4D29A9A-68F9-4531-9899-33186E4F21B3"
-                        && v.LifeCycleStateGuid != "D4D29A91-68C9-4531-9899-33184E4F21B0";
+                    return v.LifeCycleStateGuid != VaultHelper.cPublicStateGUID
+                        && v.LifeCycleStateGuid != VaultHelper.cBetaStateGUID;
                 }
                 );
             }

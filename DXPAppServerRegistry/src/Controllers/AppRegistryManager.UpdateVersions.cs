@@ -39,7 +39,7 @@ namespace DXPAppServerRegistry.Controllers
                 ProductVersions.AddRange(
                     (from version in DataEntities.TBL_ProductVersions
                         join ACL in DataEntities.TBL_ProductsACL on new { Object = version.RevisionGuid, Active = true, Mine = true } equals new { Object = ACL.ObjectGuid, Active = ACL.AccessRights > 0, Mine = trusteeGuids.Contains(ACL.TrusteeGuid) }
-                        where (version.Active == 1) && (MelnotroUpdate == -1 || version.MelnotroUpdate == MelnotroUpdate) && (version.LifeCycleStateGuid == "B4D29A9A-68F9-4531-9899-33186E4F21B3" || version.LifeCycleStateGuid == "D4D29A91-68C9-4531-9899-33184E4F21B0") && version.Status == "published" && (NotOwnedProductGuids.Contains(version.ProductGuid))
+                        where (version.Active == 1) && (MelnotroUpdate == -1 || version.MelnotroUpdate == MelnotroUpdate) && (version.LifeCycleStateGuid == VaultHelper.cPublicStateGUID || version.LifeCycleStateGuid == VaultHelper.cBetaStateGUID) && version.Status == "published" && (NotOwnedProductGuids.Contains(version.ProductGuid))
                         select version).ToList());
             }
         }
@@ -50,13 +50,13 @@ namespace DXPAppServerRegistry.Controllers
         private void GetProductGuidsLists(List<ASR_Product> Products, out List<string> OwnedProductGuids,
             out List<string> NotOwnedProductGuids)
         {
-            string text = user != null ? user.AccountId.ToUpper() : string.Empty;
+            string userAccountId = user != null ? user.AccountId.ToUpper() : string.Empty;
             OwnedProductGuids = new List<string>();
             NotOwnedProductGuids = new List<string>();
             foreach (ASR_Product asrProduct in Products)
             {
                 // A product is owned when the caller's account published it.
-                asrProduct.OwnProduct = asrProduct.PublisherGuid.ToUpper() == text;
+                asrProduct.OwnProduct = asrProduct.PublisherGuid.ToUpper() == userAccountId;
                 if (asrProduct.OwnProduct)
                 {
                     OwnedProductGuids.Add(asrProduct.Guid);

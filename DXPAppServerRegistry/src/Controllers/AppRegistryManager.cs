@@ -32,7 +32,7 @@ namespace DXPAppServerRegistry.Controllers
 
         private bool IsMelnotroUser()
         {
-            return (user.AccountId == "639FDAE2-AD32-4BD1-AD14-55C9A6F75617");
+            return (user.AccountId == MelnotroAccountConstants.cMelnotroAccountGuid);
         }
 
         private bool IsUserAdmin()
@@ -59,10 +59,10 @@ namespace DXPAppServerRegistry.Controllers
         {
             if (user == null)
             {
-                return new List<string>() { "044927FF-D489-11E1-A429-385E32E0CE67" };
+                return new List<string>() { TrusteeGuidConstants.cPublic };
             }
 
-            List<string> guids = new List<string>() { user.UserId, user.AccountId, "044927FF-D489-11E1-A429-385E32E0CE67" };
+            List<string> guids = new List<string>() { user.UserId, user.AccountId, TrusteeGuidConstants.cPublic };
 
             user.Groups.Records.ForEach(group =>
             {
@@ -193,7 +193,7 @@ namespace DXPAppServerRegistry.Controllers
                     config.DbUserName, config.DbPassword);
             ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IdentityServiceUrl));
 
-            IDS_LoginResult loginResult = (IDS_LoginResult)ids.ValidateSession(session, "");
+            IDS_LoginResult loginResult = ids.ValidateSession(session, "");
             sessionId = loginResult.SessionId;
             user = loginResult.User;
 
@@ -210,7 +210,7 @@ namespace DXPAppServerRegistry.Controllers
                     config.DbUserName, config.DbPassword);
             ids = new Melnotro.Sdk.DxpAppServer.IDSClient(new Uri(config.IdentityServiceUrl));
 
-            IDS_LoginResult loginResult = (IDS_LoginResult)ids.Login(userName, password, secureLogin);
+            IDS_LoginResult loginResult = ids.Login(userName, password, secureLogin);
             sessionId = loginResult.SessionId;
         }
 
