@@ -119,14 +119,14 @@ namespace Backend.Tests
         private readonly string admin = Login();
 
         [Fact]
-        public void Job01_LoginGivesASessionAndRefusesAWrongPassword()
+        public void LoginGivesASessionAndRefusesAWrongPassword()
         {
             Assert.Matches("^[0-9A-F-]{36}$", admin);
             Assert.Throws<SoapFault>(() => Login("admin", "wrong"));
         }
 
         [Fact]
-        public void Job02_PublishNewProductCreatesAPlannedNotPublishedVersion()
+        public void PublishNewProductCreatesAPlannedNotPublishedVersion()
         {
             string hrid = Jobs.NewName();
             var version = Jobs.Publish(admin, hrid, "1.0");
@@ -138,7 +138,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job03_PublishProductNewVersionAddsARevisionToTheProduct()
+        public void PublishProductNewVersionAddsARevisionToTheProduct()
         {
             var first = Jobs.Publish(admin, Jobs.NewName());
             var second = Call("PublishProductNewVersion", "SessionID", admin, "Version", Jobs.Version("1.1.0.0", false, first.Guid("ProductGuid")));
@@ -149,7 +149,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job04_UpdateProductAndVersionPersistAndUnknownGuidsFail()
+        public void UpdateProductAndVersionPersistAndUnknownGuidsFail()
         {
             var version = Jobs.Publish(admin, Jobs.NewName());
             string productGuid = version.Guid("ProductGuid");
@@ -174,7 +174,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job05_UploadPublishesTheVersionWithADownloadUrl()
+        public void UploadPublishesTheVersionWithADownloadUrl()
         {
             var version = Jobs.Publish(admin, Jobs.NewName());
             byte[] package = Encoding.UTF8.GetBytes("zip bytes " + Guid.NewGuid());
@@ -190,7 +190,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job06_ResourcesAreAddedReplacedListedAnonymouslyAndDeleted()
+        public void ResourcesAreAddedReplacedListedAnonymouslyAndDeleted()
         {
             var version = Jobs.Publish(admin, Jobs.NewName());
             string upload = "/FileTransfer/UploadResource?SessionID=" + admin + "&ObjectGuid=" + version.Guid();
@@ -210,7 +210,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job07_DeleteVersionSoftlyAndWithDataAndTheTestMethod()
+        public void DeleteVersionSoftlyAndWithDataAndTheTestMethod()
         {
             string hrid = Jobs.NewName();
             var first = Jobs.PublishPublic(admin, hrid);
@@ -242,7 +242,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job08_BrowsingListsOwnProductsAndSharedPublicOnesOfOthers()
+        public void BrowsingListsOwnProductsAndSharedPublicOnesOfOthers()
         {
             string other = Login("admin2", "admin2");
             string hrid = Jobs.NewName();
@@ -269,7 +269,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job09_VersionsOfAProductAreReadByProductByGuidAndAnonymouslyForUpdates()
+        public void VersionsOfAProductAreReadByProductByGuidAndAnonymouslyForUpdates()
         {
             var first = Jobs.PublishPublic(admin, Jobs.NewName());
             string productGuid = first.Guid("ProductGuid");
@@ -287,7 +287,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job10_LifecycleStatesTransitionsAndAdminOnlyTransitions()
+        public void LifecycleStatesTransitionsAndAdminOnlyTransitions()
         {
             Assert.Equal(new[] { "Planned", "Submitted", "Being Reviewed", "Beta", "Public", "Obsolete" },
                 Call("GetLifecycleStates", "SessionID", admin).Elements().Select(s => s.Element(Ns + "Hrid").Value));
@@ -303,7 +303,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job11_LicenceProductMapsAreAddedListedAndDeleted()
+        public void LicenceProductMapsAreAddedListedAndDeleted()
         {
             string productGuid = Jobs.Publish(admin, Jobs.NewName()).Guid("ProductGuid");
             string licenceProduct = Guid.NewGuid().ToString().ToUpper();
@@ -323,7 +323,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job12_CategoriesAreAddedOncePerNameAndReadBack()
+        public void CategoriesAreAddedOncePerNameAndReadBack()
         {
             string name = Jobs.NewName("Category");
             var category = Call("AddCategory", "SessionID", admin, "CategoryName", name);
@@ -333,7 +333,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job13_SharingIsAddedReadLiveAndFromTheViewAndDeleted()
+        public void SharingIsAddedReadLiveAndFromTheViewAndDeleted()
         {
             var version = Jobs.Publish(admin, Jobs.NewName());
             string item = Jobs.ItemOf(admin, version.Guid("ProductGuid"));
@@ -356,7 +356,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job14_VaultServiceUrlIsTheSitesAndInstallationStatusIsAccepted()
+        public void VaultServiceUrlIsTheSitesAndInstallationStatusIsAccepted()
         {
             Assert.Equal("http://127.0.0.1:8080/vault", Call("GetVaultServiceUrl", "SessionID", admin).Value);
             var version = Jobs.Publish(admin, Jobs.NewName());
@@ -364,7 +364,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Job15_OtherPathsRedirectAndFailuresAreSoapFaultsWithDetailAndLogged()
+        public void OtherPathsRedirectAndFailuresAreSoapFaultsWithDetailAndLogged()
         {
             var request = (HttpWebRequest)WebRequest.Create(BaseUrl + "/some/other/path");
             request.AllowAutoRedirect = false;
@@ -389,7 +389,7 @@ namespace Backend.Tests
         private static string TestsFolder([System.Runtime.CompilerServices.CallerFilePath] string file = "") => Path.GetDirectoryName(file);
 
         [Fact]
-        public void Job17_LicenceClientIsRefusedByTheLicenceServer()
+        public void LicenceClientIsRefusedByTheLicenceServer()
         {
             string url = Melnotro.NetConfiguration.Classes.AppsServerConfigWrapper.Instance.LicenseAPIServiceUrl;
             var client = new DXPAppServerRegistry.Controllers.LicenseAPIClient(url);
